@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Security.AccessControl;
 using System.Text;
 using AxTellaZa;
+using Define;
 
 namespace OCX_Csharp
 {
@@ -24,12 +25,12 @@ namespace OCX_Csharp
             // leaves the connection open and returns 0.
             switch (e.iDataType)
             {
-                case (int)CasDataType.E_PLU_V02:
-                case (int)CasDataType.E_PLU_V05:
-                case (int)CasDataType.E_PLU_V06:
+                case CCommon.DF_DATA_PLU_V02:
+                case CCommon.DF_DATA_PLU_V05:
+                case CCommon.DF_DATA_PLU_V06:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             // m_arrSentCount holds, per scale address, how many records of this
                             // sequence have been sent. Each completion sends the next record until
                             // the count reaches m_iSendLimit. Example: with a limit of 3 and a
@@ -53,15 +54,15 @@ namespace OCX_Csharp
                                 strFileName = ReadVersionFromGrid(e.sIP);
                                 // The record layout follows the data type the scale just
                                 // confirmed, so a sequence keeps one PLU format from start to end.
-                                if (e.iDataType == (int)CasDataType.E_PLU_V02)
+                                if (e.iDataType == CCommon.DF_DATA_PLU_V02)
                                 {
                                     strData = MakePLUSampleData_V02(nSentCount + 1);
-                                    axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, (int)CasDataKind.CAS_ADD, (short)CasDataType.E_PLU_V02, strData);
+                                    axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_PLU_V02, strData);
                                 }
-                                else if (e.iDataType == (int)CasDataType.E_PLU_V06)
+                                else if (e.iDataType == CCommon.DF_DATA_PLU_V06)
                                 {
                                     strData = MakePLUSampleData_V06(nSentCount + 1);
-                                    axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, (int)CasDataKind.CAS_ADD, (short)CasDataType.E_PLU_V06, strData);
+                                    axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_PLU_V06, strData);
                                 }
                                 // Keeping the count per address lets several scales run their
                                 // sequences at the same time without sharing a counter.
@@ -70,20 +71,20 @@ namespace OCX_Csharp
                             break;
                         // FailProcess logs and disconnects, so a failed step ends the sequence for
                         // that address. The sent count is left as it was.
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasKeyLayOut._12_12_ST:
-                case (int)CasKeyLayOut._13_11_ST:
-                case (int)CasKeyLayOut._16_09_ST:
-                case (int)CasKeyLayOut._16_09_BK:
-                case (int)CasKeyLayOut._MARKET_ST:
-                case (int)CasKeyLayOut._BAKERY_ST:
+                case CCommon.DF_DATA_KEY_STANDARD_PLU:
+                case CCommon.DF_DATA_KEY_5200_STANDARD_PLU:
+                case CCommon.DF_DATA_KEY_POLE_PLU:
+                case CCommon.DF_DATA_KEY_HANGING_PLU:
+                case CCommon.DF_DATA_KEY_DOUBLE_PLU:
+                case CCommon.DF_DATA_KEY_SELF_PLU_12_IXLATRO:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "PLU Key";
                             strStatus = strMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(strStatus);
@@ -91,17 +92,17 @@ namespace OCX_Csharp
                             nKeyType = GetKeyType(2, e.iScaleModel);
                             strData = MakeFunctionKeySampleData(nKeyType);
                             strFileName = ReadVersionFromGrid(e.sIP);
-                            axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, (int)CasDataKind.CAS_ADD, nKeyType, strData);
+                            axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, CCommon.DF_ACTION_DOWNLOAD, nKeyType, strData);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasKeyLayOut._DIRECT_IN:
+                case CCommon.DF_DATA_KEY_SELF_PLU_7200:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "PLU Key";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
@@ -109,30 +110,30 @@ namespace OCX_Csharp
                             // ends the session.
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasKeyLayOut._DIRECT_IN_V06:
+                case CCommon.DF_DATA_KEY_SELF_PRODUCTNO:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Prodeuc No. Key";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_KEY_DESIGN_V00:
-                case (int)CasDataType.E_KEY_DESIGN_V06:
+                case CCommon.DF_DATA_KEY_SELF_DESIGN:
+                case CCommon.DF_DATA_KEY_U_DESIGN:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             nSentCount = m_arrSentCount[e.sIP];
                             strMessage = "Send Key Design";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Key No:" + Convert.ToString(nSentCount);
@@ -152,93 +153,93 @@ namespace OCX_Csharp
                                 // The key type is looked up from the model on each send rather
                                 // than taken from e.iDataType.
                                 nKeyType = GetKeyType(4, e.iScaleModel);
-                                axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, (int)CasDataKind.CAS_ADD, nKeyType, strData);
+                                axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, CCommon.DF_ACTION_DOWNLOAD, nKeyType, strData);
                                 m_arrSentCount[e.sIP] = nSentCount + 1;
                             }
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_SALE_MESSAGE_V00:
+                case CCommon.DF_DATA_SALEMSG:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Sale Message";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasKeyLayOut._12_12_ST_FUNC:
-                case (int)CasKeyLayOut._13_11_ST_FUNC:
+                case CCommon.DF_DATA_KEY_STANDARD_FUNCTION:
+                case CCommon.DF_DATA_KEY_5200_STANDARD_FUNCTION:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Function Key";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasKeyLayOut._16_09_ST_FUNC:
-                case (int)CasKeyLayOut._16_09_BK_FUNC:
-                case (int)CasKeyLayOut._MARKET_ST_FUNC:
-                case (int)CasKeyLayOut._BAKERY_ST_FUNC:
+                case CCommon.DF_DATA_KEY_POLE_FUNCTION:
+                case CCommon.DF_DATA_KEY_HANGING_FUNCTION:
+                case CCommon.DF_DATA_KEY_DOUBLE_FUNCTION:
+                case CCommon.DF_DATA_KEY_SELF_FUNCTION_12_IXLATRO:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Function Key";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_STORE_V06:
+                case CCommon.DF_DATA_STORE:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Store";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_USER_V06:
+                case CCommon.DF_DATA_SECURITY:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "User";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_INGREDIENT_V02:
+                case CCommon.DF_DATA_INGREDIENT:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             nSentCount = m_arrSentCount[e.sIP];
                             strMessage = "Send Ingredient";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Ingredient No:" + Convert.ToString(nSentCount);
@@ -256,109 +257,109 @@ namespace OCX_Csharp
                                 // 샘플데이터 보낼 준비 한다.
                                 strFileName = ReadVersionFromGrid(e.sIP);
                                 strData = MakeIngredientSampleData(nSentCount + 1);
-                                axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, (int)CasDataKind.CAS_ADD, (int)CasDataType.E_INGREDIENT_V02, strData);
+                                axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_INGREDIENT, strData);
                                 m_arrSentCount[e.sIP] = nSentCount + 1;
                             }
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_GRADE_V06:
+                case CCommon.DF_DATA_MEATGRADE:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Send Grade";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_SLAUGHTERHOUSE_V06:
+                case CCommon.DF_DATA_SLAUGHTERHOUSE:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Send SlaughterHouse";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_ORIGIN_V06:
+                case CCommon.DF_DATA_ORIGIN:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Send Origin";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_SCROLL_MESSAGE_V06:
+                case CCommon.DF_DATA_SCROLLMSG_V03:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Scroll Message";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_DISCOUNT_V06:
+                case CCommon.DF_DATA_DISC_V02:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Discount";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_NUTRITION_FACT_V06:
+                case CCommon.DF_DATA_NUTRIFACT_V02:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Nutrition fact";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_INDIVIDUAL_V06:
+                case CCommon.DF_DATA_LIVESTOCK_V06:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Send Individual";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
@@ -377,32 +378,31 @@ namespace OCX_Csharp
             // or failed.
             switch (e.iDataType)
             {
-                case (int)CasDataType.E_PLU_V05:
-                case (int)CasDataType.E_PLU_V06:
+                case CCommon.DF_DATA_PLU_V05:
+                case CCommon.DF_DATA_PLU_V06:
                     switch(e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
-                            int nSentCount = m_arrSentCount[e.sIP];
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Delete PLU";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP,e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case (int)CasDataType.E_LAYAWAY_REPORT_V00:
+                case CCommon.DF_DATA_REPORT:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Delete Report";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
                             DisconnectScale(e.sIP,e.shScaleID);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
@@ -419,11 +419,11 @@ namespace OCX_Csharp
             string strStatus = "";
             switch (e.iDataType)
             {
-                case (int)CasDataType.E_PLU_V05:
-                case (int)CasDataType.E_PLU_V06:
+                case CCommon.DF_DATA_PLU_V05:
+                case CCommon.DF_DATA_PLU_V06:
                     switch (e.iResult)
                     {
-                        case (int)CasResult.CAS_COMPLETE:
+                        case CCommon.DF_RECV_SUCCESS:
                             strMessage = "Delete PLU";
                             strStatus = strMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(strStatus);
@@ -436,7 +436,7 @@ namespace OCX_Csharp
                             strStatus = strMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(strStatus);
                             break;
-                        case (int)CasResult.CAS_FAIL:
+                        case CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
@@ -493,7 +493,7 @@ namespace OCX_Csharp
             int nResult = 0;
             // This connects on the default scale port, and the data type passed last is the same
             // for every connection.
-            nResult = axCasScale1.ConnectionEx3(sIP, (int)CasInfo.CAS_DEFPORT, nID, nModel, strVersion, (int)CasDataType.E_PLU_V05);
+            nResult = axCasScale1.ConnectionEx3(sIP, (int)CasInfo.CAS_DEFPORT, nID, nModel, strVersion, CCommon.DF_DATA_PLU_V05);
             return nResult;
         }
 
@@ -603,7 +603,7 @@ namespace OCX_Csharp
 
         /// <summary>
         /// This builds one V06 PLU record for iPluNo. It is sent when the confirmed type is
-        /// E_PLU_V06.
+        /// DF_DATA_PLU_V06.
         /// </summary>
         private string MakePLUSampleData_V06 (int iPluNo)
         {
@@ -719,7 +719,7 @@ namespace OCX_Csharp
 
         /// <summary>
         /// This builds one V02 PLU record for iPluNo. It is sent when the confirmed type is
-        /// E_PLU_V02.
+        /// DF_DATA_PLU_V02.
         /// </summary>
         private string MakePLUSampleData_V02 (int iPluNo)
         {
@@ -824,7 +824,7 @@ namespace OCX_Csharp
                 // Each layout has two pages of keys, and the second page continues the numbering.
                 // Example: 48 keys per page give PLUs 1 to 48, then 49 to 96. That is 96 six-digit
                 // entries, 576 characters.
-                case (int)CasKeyLayOut._12_12_ST://PLU KEY V00
+                case CCommon.DF_DATA_KEY_STANDARD_PLU://PLU KEY V00
                     for (i = 1; i <= 48; i++)
                     {
                         strData += String.Format("{0:000000}", i);
@@ -835,7 +835,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._13_11_ST:
+                case CCommon.DF_DATA_KEY_5200_STANDARD_PLU:
                     for (i = 1; i <= 54; i++)
                     {
                         strData += String.Format("{0:000000}", i);
@@ -846,7 +846,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._16_09_ST://PLU KEY V06
+                case CCommon.DF_DATA_KEY_POLE_PLU://PLU KEY V06
                     for (i = 1; i <= 72; i++)
                     {
                         strData += String.Format("{0:000000}", i);
@@ -857,7 +857,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._16_09_BK:
+                case CCommon.DF_DATA_KEY_HANGING_PLU:
                     for (i = 1; i <= 72; i++)
                     {
                         strData += String.Format("{0:000000}", i);
@@ -868,7 +868,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._MARKET_ST:
+                case CCommon.DF_DATA_KEY_DOUBLE_PLU:
                     for (i = 1; i <= 72; i++)
                     {
                         strData += String.Format("{0:000000}", i);
@@ -884,7 +884,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._BAKERY_ST:
+                case CCommon.DF_DATA_KEY_SELF_PLU_12_IXLATRO:
                     for (i = 1; i <= 12; i++)
                     {
                         strData += String.Format("{0:000000}", i);
@@ -895,7 +895,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._DIRECT_IN: 
+                case CCommon.DF_DATA_KEY_SELF_PLU_7200: 
                     // The category box must hold an integer, or Convert.ToInt32 throws. With no
                     // size button checked, no layout code is appended and the key count stays 0,
                     // so only the category is sent.
@@ -921,7 +921,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._DIRECT_IN_V06: 
+                case CCommon.DF_DATA_KEY_SELF_PRODUCTNO: 
                     strData += String.Format("{0:0000}", Convert.ToInt32(cbCategoryNo.Text));
                     if (rdSelf_7x4.Checked)
                     {
@@ -960,7 +960,7 @@ namespace OCX_Csharp
             // 65535, written as (256*256)-1.
             switch (nKeyType)
             {
-                case (int)CasKeyLayOut._12_12_ST_FUNC://functionKey V00
+                case CCommon.DF_DATA_KEY_STANDARD_FUNCTION://functionKey V00
                     for (i = 1; i <= 48; i++)
                     {
                         if (i == 10)
@@ -984,7 +984,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._13_11_ST_FUNC:
+                case CCommon.DF_DATA_KEY_5200_STANDARD_FUNCTION:
                     for (i = 1; i <= 54; i++)
                     {
                         if (i == 10)
@@ -1008,7 +1008,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._16_09_ST_FUNC://functionKeyV06
+                case CCommon.DF_DATA_KEY_POLE_FUNCTION://functionKeyV06
                     for (i = 1; i <= 72; i++)
                     {
                         strData += String.Format("{0:000000}", ((256 * 256) - 1));
@@ -1019,7 +1019,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._16_09_BK_FUNC:
+                case CCommon.DF_DATA_KEY_HANGING_FUNCTION:
                     for (i = 1; i <= 72; i++)
                     {
                         strData += String.Format("{0:000000}", ((256 * 256) - 1));
@@ -1030,7 +1030,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._MARKET_ST_FUNC:
+                case CCommon.DF_DATA_KEY_DOUBLE_FUNCTION:
                     for (i = 1; i <= 72; i++)
                     {
                         strData += String.Format("{0:000000}", ((256 * 256) - 1));
@@ -1045,7 +1045,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case (int)CasKeyLayOut._BAKERY_ST_FUNC:
+                case CCommon.DF_DATA_KEY_SELF_FUNCTION_12_IXLATRO:
                     for (i = 1; i <= 12; i++)
                     {
                         strData += String.Format("{0:000000}", ((256 * 256) - 1));

@@ -269,7 +269,7 @@ namespace OCX_Csharp
 
             // The path is relative, so it resolves against the current directory. The GetData
             // folder must already exist, because creating the file does not create the folder.
-            string strFilePath = string.Format(@"GetData\PLUData.txt");
+            string strFilePath = string.Format(@"GetData/PLUData.txt");
 
             FileInfo fileInfo = new FileInfo(strFilePath);
             // The file is created empty if missing. The StreamWriter below then opens it in append
@@ -436,7 +436,7 @@ namespace OCX_Csharp
         {
             int nResult = 0;
 
-            string strFilePath = string.Format(@"GetData\PLUData.txt");
+            string strFilePath = string.Format(@"GetData/PLUData.txt");
 
             FileInfo fileInfo = new FileInfo(strFilePath);
             if (fileInfo.Exists == false)
@@ -944,7 +944,7 @@ namespace OCX_Csharp
                 // number of 6-digit PLU numbers. For example, page 1 needs 8 + 196*6 = 1184
                 // characters.
                 case 169:
-                    strFilePath = string.Format(@"GetData\KeyData.txt");
+                    strFilePath = string.Format(@"GetData/KeyData.txt");
 
                     FileInfo fileInfo1 = new FileInfo(strFilePath);
                     if (fileInfo1.Exists == false)
@@ -1004,7 +1004,7 @@ namespace OCX_Csharp
                 // This case uses the same page layout and counts as case 169 but writes to
                 // GetData\KeyProductData.txt.
                 case 181:
-                    strFilePath = string.Format(@"GetData\KeyProductData.txt");
+                    strFilePath = string.Format(@"GetData/KeyProductData.txt");
 
                     FileInfo fileInfo2 = new FileInfo(strFilePath);
                     if (fileInfo2.Exists == false)

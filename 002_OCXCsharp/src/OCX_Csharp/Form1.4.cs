@@ -28,7 +28,7 @@ namespace OCX_Csharp
             string fileName;
             // The relative path resolves against the current working directory. If the GetData
             // folder does not exist there, Create throws DirectoryNotFoundException.
-            fileName = string.Format("GetData\\KeyData.txt");
+            fileName = string.Format("GetData/KeyData.txt");
 
             FileInfo fileInfo = new FileInfo(fileName);
 
@@ -46,7 +46,7 @@ namespace OCX_Csharp
 
             switch (nDataType)
             {
-                case (int)define._PACKET_PROTOCOL.PACKET_GET_ST1_KEY_FUNCTION:
+                case CCommon.DF_DATA_KEY_STANDARD_FUNCTION:
                     {
                         // This model has 48 keys. The last shift code ends at (47+72)*6+6 = 720,
                         // so strData must be at least 720 characters long, or Substring throws.
@@ -75,7 +75,7 @@ namespace OCX_Csharp
                         break;
                     }
 
-                case (int)define._PACKET_PROTOCOL.PACKET_GET_SPTS1_KEY_FUNCTION:
+                case CCommon.DF_DATA_KEY_5200_STANDARD_FUNCTION:
                     {
                         // This model has 54 keys. The last shift code ends at (53+72)*6+6 = 756,
                         // so strData must be at least 756 characters long.
@@ -100,7 +100,7 @@ namespace OCX_Csharp
                         break;
                     }
 
-                case (int)define._PACKET_PROTOCOL.PACKET_GET_ST2_KEY_FUNCTION:
+                case CCommon.DF_DATA_KEY_POLE_FUNCTION:
                     {
                         // This model has 72 keys. The last shift code ends at (71+72)*6+6 = 864,
                         // which is exactly the end of the 144 six-digit fields.
@@ -125,7 +125,7 @@ namespace OCX_Csharp
                         break;
                     }
 
-                case (int)define._PACKET_PROTOCOL.PACKET_GET_FLEX_KEY_FUNCTION:
+                case CCommon.DF_DATA_KEY_HANGING_FUNCTION:
                     {
                         for (i = 0; i < 72; i++)
                         {
@@ -148,7 +148,7 @@ namespace OCX_Csharp
                         break;
                     }
 
-                case (int)define._PACKET_PROTOCOL.PACKET_GET_QS_I_KEY_FUNCTION:
+                case CCommon.DF_DATA_KEY_DOUBLE_FUNCTION:
                     {
                         // This model has 76 keys. Keys 1 to 72 follow the shared layout. Keys 73
                         // to 76 have only a normal code, stored after the 72 shift codes.
@@ -183,17 +183,8 @@ namespace OCX_Csharp
                         break;
                     }
 
-                // These models, and any unknown type, write nothing and leave m_arrKeypad
-                // unchanged, yet the method still returns 1.
-                case (int)define._PACKET_PROTOCOL.PACKET_GET_CT2_KEY_FUNCTION:
-                    {
-                        break;
-                    }
-                case (int)define._PACKET_PROTOCOL.PACKET_GET_QS_E_KEY_FUNCTION:
-                    {
-                        break;
-                    }
-
+                // Any other type writes nothing and leaves m_arrKeypad unchanged, yet the method
+                // still returns 1.
                 default:
                     {
                         break;
@@ -213,7 +204,7 @@ namespace OCX_Csharp
             int nResult = 0;
 
             string fileName;
-            fileName = string.Format("GetData\\Report_Scale.txt");
+            fileName = string.Format("GetData/Report_Scale.txt");
 
             FileInfo fileInfo = new FileInfo(fileName);
 
@@ -353,7 +344,7 @@ namespace OCX_Csharp
             int nResult = 0;
 
             string fileName;
-            fileName = string.Format("GetData\\Report_PLU.txt");
+            fileName = string.Format("GetData/Report_PLU.txt");
 
             FileInfo fileInfo = new FileInfo(fileName);
 
@@ -420,7 +411,7 @@ namespace OCX_Csharp
             int nResult = 0;
 
             string fileName;
-            fileName = string.Format("GetData\\Report_Dept.txt");
+            fileName = string.Format("GetData/Report_Dept.txt");
 
             FileInfo fileInfo = new FileInfo(fileName);
 
@@ -482,7 +473,7 @@ namespace OCX_Csharp
             int nResult = 0;
 
             string fileName;
-            fileName = string.Format("GetData\\Report_Group.txt");
+            fileName = string.Format("GetData/Report_Group.txt");
 
             FileInfo fileInfo = new FileInfo(fileName);
 
@@ -539,7 +530,7 @@ namespace OCX_Csharp
             int nResult = 0;
 
             string fileName;
-            fileName = string.Format("GetData\\Report_Hourly.txt");
+            fileName = string.Format("GetData/Report_Hourly.txt");
 
             FileInfo fileInfo = new FileInfo(fileName);
 

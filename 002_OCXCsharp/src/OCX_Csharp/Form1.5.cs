@@ -19,7 +19,7 @@ namespace OCX_Csharp
             int nRet = 0;
 
             // 파일 존재 여부 체크
-            String strFilePath = String.Format("GetData\\Report_Clerk.txt");
+            String strFilePath = String.Format("GetData/Report_Clerk.txt");
             FileInfo fileInfoSource = new FileInfo(strFilePath);
             // Ensures the file exists before it is opened for appending. The StreamWriter is given
             // the same encoding that is used for parsing.
@@ -306,7 +306,7 @@ namespace OCX_Csharp
             int nRet = 0;
 
             // 파일 존재 여부 체크
-            String strFilePath = String.Format("GetData\\Report_Tax.txt");
+            String strFilePath = String.Format("GetData/Report_Tax.txt");
             FileInfo fileInfoSource = new FileInfo(strFilePath);
             if (!fileInfoSource.Exists)
             {
@@ -497,7 +497,7 @@ namespace OCX_Csharp
 
             // The output file is deleted once, before any request, so replies from every selected
             // scale go into a fresh file.
-            string strPath = String.Format("GetData\\KeyFunction.txt");
+            string strPath = String.Format("GetData/KeyFunction.txt");
             FileInfo fileInfoSource = new FileInfo(strPath);
             if (fileInfoSource.Exists)
             {
@@ -629,14 +629,14 @@ namespace OCX_Csharp
         }
 
         /// <summary>
-        /// Key limit for the chosen keypad layout. 196 applies to bench, 200 to the 8x5 self layout
-        /// and 162 to the 9x6 self layout. Every other layout falls back to 1.
+        /// Key limit for the chosen keypad layout. 196 applies to the 7x4 self layout, 200 to the 8x5
+        /// self layout and 162 to the 9x6 self layout. Every other layout falls back to 1.
         /// </summary>
         private int GetSelfKeyLimit()
         {
             int nLimit = 0;
 
-            if (rdBench.Checked == true)
+            if (rdSelf_7x4.Checked == true)
                 nLimit = 196;
             else if (rdSelf_8x5.Checked == true)
                 nLimit = 200;
@@ -839,7 +839,7 @@ namespace OCX_Csharp
                 return;
             }
 
-            string strPath = String.Format("GetData\\PLUData.txt");
+            string strPath = String.Format("GetData/PLUData.txt");
             FileInfo fileInfoSource = new FileInfo(strPath);
             if (fileInfoSource.Exists)
             {
@@ -898,7 +898,7 @@ namespace OCX_Csharp
             string strPath;
             int nModel;
             string strPort;
-            strPath = String.Format("GetData\\KeyData.txt");
+            strPath = String.Format("GetData/KeyData.txt");
             FileInfo fileInfoSource = new FileInfo(strPath);
             if (fileInfoSource.Exists)
             {

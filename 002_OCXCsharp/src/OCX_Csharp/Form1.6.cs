@@ -41,7 +41,7 @@ namespace OCX_Csharp
             m_arrKeypad.Clear();
             // The key assignment file is deleted before the read starts, so nothing from an
             // earlier request remains in it once new data arrives.
-            string strFilePull = String.Format(@"{0}\{1}", "GetData", "KeyProductData.txt");
+            string strFilePull = String.Format(@"{0}/{1}", "GetData", "KeyProductData.txt");
             FileInfo fi = new FileInfo(strFilePull);
             if (fi.Exists)
             {
@@ -516,7 +516,7 @@ namespace OCX_Csharp
             if (ckScale.Checked)
             {
                 m_arrCheckedReport.Add(215);
-                strFilePull = String.Format(@"{0}\{1}", "GetData", "Report_Scale.txt");
+                strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Scale.txt");
                 // Each checked report's old file is deleted first, so no data from an earlier
                 // request remains in it.
                 FileInfo fi = new FileInfo(strFilePull);
@@ -528,7 +528,7 @@ namespace OCX_Csharp
             if (ckPLU.Checked)
             {
                 m_arrCheckedReport.Add(45);
-                strFilePull = String.Format(@"{0}\{1}", "GetData", "Report_PLU.txt");
+                strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_PLU.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
                 {
@@ -538,7 +538,7 @@ namespace OCX_Csharp
             if (ckDept.Checked)
             {
                 m_arrCheckedReport.Add(212);
-                strFilePull = String.Format(@"{0}\{1}", "GetData", "Report_Dept.txt");
+                strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Dept.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
                 {
@@ -548,7 +548,7 @@ namespace OCX_Csharp
             if (ckGroup.Checked)
             {
                 m_arrCheckedReport.Add(213);
-                strFilePull = String.Format(@"{0}\{1}", "GetData", "Report_Group.txt");
+                strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Group.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
                 {
@@ -558,7 +558,7 @@ namespace OCX_Csharp
             if (ckTime.Checked)
             {
                 m_arrCheckedReport.Add(214);
-                strFilePull = String.Format(@"{0}\{1}", "GetData", "Report_Hourly.txt");
+                strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Hourly.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
                 {
@@ -568,7 +568,7 @@ namespace OCX_Csharp
             if (ckClerk.Checked)
             {
                 m_arrCheckedReport.Add(211);
-                strFilePull = String.Format(@"{0}\{1}", "GetData", "Report_Clerk.txt");
+                strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Clerk.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
                 {
@@ -578,7 +578,7 @@ namespace OCX_Csharp
             if (ckTax.Checked)
             {
                 m_arrCheckedReport.Add(49);
-                strFilePull = String.Format(@"{0}\{1}", "GetData", "Report_Tax.txt");
+                strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Tax.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
                 {

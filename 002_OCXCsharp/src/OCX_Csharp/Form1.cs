@@ -119,19 +119,19 @@ namespace OCX_Csharp
         {
             switch (e.iTransType)
             {
-                case Define.ENUM_PROCESS_TYPE.TYPE_UPLOAD:
+                case Define.CCommon.DF_ACTION_UPLOAD:
                     UploadProcess(e);
                     break;
-                case Define.ENUM_PROCESS_TYPE.TYPE_DOWNLOAD:
+                case Define.CCommon.DF_ACTION_DOWNLOAD:
                     DownloadProcess(e);
                     break;
-                case Define.ENUM_PROCESS_TYPE.TYPE_DELETE_ONE:
+                case Define.CCommon.DF_ACTION_DELETE:
                     DeleteOneProcess(e);
                     break;
-                case Define.ENUM_PROCESS_TYPE.TYPE_DELETE_ALL:
+                case Define.CCommon.DF_ACTION_DELETEALL:
                     DeleteAllProcess(e);
                     break;
-                case Define.ENUM_PROCESS_TYPE.TYPE_PUT:
+                case Define.CCommon.DF_ACTION_FTP_PUT:
                     PutProcess(e);
                     break;
             }
@@ -150,35 +150,35 @@ namespace OCX_Csharp
             {
                 #region TCP STATE
 
-                    case Define.SOCKET_STATE.SCALE_CONNECT:
+                    case Define.CCommon.DF_STATE_CONNECT:
                         sResult = sResult + "Connected" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         break;
-                    case Define.SOCKET_STATE.SCALE_ALREADY_CONNECT:
+                    case Define.CCommon.DF_STATE_ALREADYCONNECTED:
                         sResult = sResult + "Connected already" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         break;
-                    case Define.SOCKET_STATE.SCALE_CONNECT_ERROR:
+                    case Define.CCommon.DF_STATE_CONNERROR:
                         sResult = sResult + "Connection error" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         DisconnectScale(e.sIP, e.shScaleID);
                         break;
-                    case Define.SOCKET_STATE.SCALE_RECEIVE_TIMEOVER:
+                    case Define.CCommon.DF_STATE_RECEIVETIMEOVER:
                         sResult = sResult + "Receive Time Over" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         DisconnectScale(e.sIP, e.shScaleID);
                         break;
-                    case Define.SOCKET_STATE.SCALE_RETRY_COUNT_OVER:
+                    case Define.CCommon.DF_STATE_RETRYOVER:
                         sResult = sResult + "Retry Count Over" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         DisconnectScale(e.sIP, e.shScaleID);
                         break;
-                    case Define.SOCKET_STATE.SCALE_SEND_FAIL:
+                    case Define.CCommon.DF_STATE_SENDFAIL:
                         sResult = sResult + "Send Fail" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
@@ -188,35 +188,35 @@ namespace OCX_Csharp
 
                 #region FTP STATE
                 
-                    case Define.SOCKET_STATE.FTP_SCALE_CONNECT:
+                    case Define.CCommon.DF_STATE_CONNECT_FTP:
                         sResult = sResult + "FTP Connected" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         break;
-                    case Define.SOCKET_STATE.FTP_SCALE_ALREADY_CONNECT:
+                    case Define.CCommon.DF_STATE_ALREADYCONNECTED_FTP:
                         sResult = sResult + "FTP Connected already" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         break;
-                    case Define.SOCKET_STATE.FTP_SCALE_CONNECT_ERROR:
+                    case Define.CCommon.DF_STATE_CONNERROR_FTP:
                         sResult = sResult + "FTP Connection error" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         DisconnectScale(e.sIP, e.shScaleID);
                         break;
-                    case Define.SOCKET_STATE.FTP_SCALE_RECEIVE_TIMEOVER:
+                    case Define.CCommon.DF_STATE_RECEIVETIMEOVER_FTP:
                         sResult = sResult + "FTP Receive Time Over" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         DisconnectScale(e.sIP, e.shScaleID);
                         break;
-                    case Define.SOCKET_STATE.FTP_SCALE_RETRY_COUNT_OVER:
+                    case Define.CCommon.DF_STATE_RETRYOVER_FTP:
                         sResult = sResult + "FTP Retry Count Over" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
                         DisconnectScale(e.sIP, e.shScaleID);
                         break;
-                    case Define.SOCKET_STATE.FTP_SCALE_SEND_FAIL:
+                    case Define.CCommon.DF_STATE_SENDFAIL_FTP:
                         sResult = sResult + "FTP Send Fail" + "    IP:" + e.sIP;
 
                         ListBoxResult.Items.Add(sResult);
@@ -235,7 +235,7 @@ namespace OCX_Csharp
         /// </summary>
         private int PutProcess(AxTellaZa._DCasScaleEvents_RecvEventStringEvent e)
         {
-            int iRet = Define.nSuccess;
+            int iRet = Define.CReturn.NOTHING;
 
             string sIp = "";
             string sResult = "";
@@ -278,7 +278,7 @@ namespace OCX_Csharp
                         string sSendFilePath = string.Format(@"C:\Users\Public\Pictures\Sample Pictures\{0}", sSendFileName);
 
                         //One개의 파일 보내기
-                        iRet = axCasScale1.SendFile(e.sIP, -1, e.iScaleModel, sPicVersion, Define.ENUM_PROCESS_TYPE.TYPE_PUT, 0, sSendFilePath, sSendFileName);
+                        iRet = axCasScale1.SendFile(e.sIP, -1, e.iScaleModel, sPicVersion, Define.CCommon.DF_ACTION_FTP_PUT, 0, sSendFilePath, sSendFileName);
 
                         //보낸 횟수 갱신.
                         m_arrSentCount[e.sIP] = iCount + 1;
@@ -305,7 +305,7 @@ namespace OCX_Csharp
         /// </summary>
         private int UploadProcess(AxTellaZa._DCasScaleEvents_RecvEventStringEvent e)
         {
-            int iRet = Define.nSuccess;
+            int iRet = Define.CReturn.NOTHING;
 
             string sIp = "";
             string sResult = "";
@@ -485,9 +485,9 @@ namespace OCX_Csharp
                             ListBoxResult.Items.Add(sResult);
 
                             // GetNextReport moves on to the next checked report type; the scale is
-                            // disconnected only when it returns nSuccess, otherwise the connection
-                            // stays open for the next type.
-                            if (GetNextReport() == Define.nSuccess)
+                            // disconnected only when it returns NOTHING (no checked type is left),
+                            // otherwise the connection stays open for the next type.
+                            if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
                         case 1002:
@@ -518,7 +518,7 @@ namespace OCX_Csharp
                                 sResult = sIp + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
-                                if (GetNextReport() == Define.nSuccess)
+                                if (GetNextReport() == Define.CReturn.NOTHING)
                                     DisconnectScale(e.sIP, e.shScaleID);
                             }
                             else
@@ -531,7 +531,7 @@ namespace OCX_Csharp
                             sResult = sIp + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
-                            if (GetNextReport() == Define.nSuccess)
+                            if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
                         case 1002:
@@ -559,7 +559,7 @@ namespace OCX_Csharp
                                 sResult = sIp + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
-                                if (GetNextReport() == Define.nSuccess)
+                                if (GetNextReport() == Define.CReturn.NOTHING)
                                     DisconnectScale(e.sIP, e.shScaleID);
                             }
                             else
@@ -572,7 +572,7 @@ namespace OCX_Csharp
                             sResult = sIp + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
-                            if (GetNextReport() == Define.nSuccess)
+                            if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
                         case 1002:
@@ -607,7 +607,7 @@ namespace OCX_Csharp
                                 sResult = sIp + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
-                                if (GetNextReport() == Define.nSuccess)
+                                if (GetNextReport() == Define.CReturn.NOTHING)
                                     DisconnectScale(e.sIP, e.shScaleID);
                             }
 
@@ -617,7 +617,7 @@ namespace OCX_Csharp
                             sResult = sIp + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
-                            if (GetNextReport() == Define.nSuccess)
+                            if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
                         case 1002:
@@ -645,7 +645,7 @@ namespace OCX_Csharp
                                 sResult = sIp + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
-                                if (GetNextReport() == Define.nSuccess)
+                                if (GetNextReport() == Define.CReturn.NOTHING)
                                     DisconnectScale(e.sIP, e.shScaleID);
                             }
                             else
@@ -658,7 +658,7 @@ namespace OCX_Csharp
                             sResult = sIp + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
-                            if (GetNextReport() == Define.nSuccess)
+                            if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
                         case 1002:
@@ -686,7 +686,7 @@ namespace OCX_Csharp
                                 sResult = sIp + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
-                                if (GetNextReport() == Define.nSuccess)
+                                if (GetNextReport() == Define.CReturn.NOTHING)
                                     DisconnectScale(e.sIP, e.shScaleID);
                             }
                             else
@@ -699,7 +699,7 @@ namespace OCX_Csharp
                             sResult = sIp + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
-                            if (GetNextReport() == Define.nSuccess)
+                            if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
                         case 1002:
@@ -727,7 +727,7 @@ namespace OCX_Csharp
                                 sResult = sIp + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
-                                if (GetNextReport() == Define.nSuccess)
+                                if (GetNextReport() == Define.CReturn.NOTHING)
                                     DisconnectScale(e.sIP, e.shScaleID);
                             }
                             else
@@ -741,7 +741,7 @@ namespace OCX_Csharp
                             sResult = sIp + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
-                            if (GetNextReport() == Define.nSuccess)
+                            if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
                         case 1002:
@@ -751,7 +751,7 @@ namespace OCX_Csharp
                     break;
             }
 
-            // The return value is always nSuccess; failures are handled through FailProcess rather
+            // The return value is always NOTHING; failures are handled through FailProcess rather
             // than reported to the caller.
             return iRet;
         }
