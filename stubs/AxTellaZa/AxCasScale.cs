@@ -217,7 +217,7 @@ namespace AxTellaZa
         void PostState(int state, string ip, short id)
         {
             var e = new _DCasScaleEvents_StateEventEvent { iState = state, sIP = ip, shScaleID = id };
-            BeginInvoke((MethodInvoker)delegate { if (StateEvent != null) StateEvent(this, e); });
+            Post(delegate { if (StateEvent != null) StateEvent(this, e); });
         }
 
         void PostRecv(string ip, short id, int model, int transType, int dataType, int result, string data)
@@ -227,7 +227,18 @@ namespace AxTellaZa
                 iTransType = transType, iResult = result, iDataType = dataType, iScaleModel = model,
                 sIP = ip, sData = data, shScaleID = id,
             };
-            BeginInvoke((MethodInvoker)delegate { if (RecvEventString != null) RecvEventString(this, e); });
+            Post(delegate { if (RecvEventString != null) RecvEventString(this, e); });
+        }
+
+        // An exception of a handler goes to Application.ThreadException, as from the message loop
+        // on Windows; Mono would drop it with the posted call.
+        void Post(MethodInvoker raise)
+        {
+            BeginInvoke((MethodInvoker)delegate
+            {
+                try { raise(); }
+                catch (Exception ex) { Application.OnThreadException(ex); }
+            });
         }
     }
 }
