@@ -108,7 +108,7 @@ namespace AxTellaZa
                         found = "CL" + model + " V1.00,1";
                     else if (PluTypes.Contains(dataType))
                         found = records.ElementAtOrDefault(Convert.ToInt32(data.Substring(0, 6)) - 1);
-                    else if (ReportTypes.Contains(dataType) && data.Length >= 8)
+                    else if (ReportTypes.Contains(dataType))
                         found = records.FirstOrDefault(r => r.Length >= 8 && r.Substring(6, 2) == data.Substring(6, 2)
                             && Convert.ToInt32(r.Substring(0, 6)) >= Convert.ToInt32(data.Substring(0, 6)));
                     else

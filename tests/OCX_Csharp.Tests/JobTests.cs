@@ -30,13 +30,14 @@ namespace OCX_Csharp.Tests
         [InlineData("rdSelf_9x6", true)]
         [InlineData("rd7200UType", true)]
         [InlineData("rdBench", false)]
+        [InlineData("rdPole", false)]
         [InlineData("rdHanging", false)]
         [InlineData("rdDouble", false)]
         public void SelfLayoutsEnableTheSelfKeyButtons(string layout, bool enabled)
         {
             using (var w = new ScaleWindow())
             {
-                w.Check("rdSelf_8x5");
+                if (!enabled) w.Check("rdSelf_8x5");
                 w.Check(layout);
                 foreach (string name in new[] { "btnSendImage", "btnSendProductNo", "btnGetProductNo", "btnSendDesign", "cbCategoryNo" })
                     Assert.Equal(enabled, w.Find<Control>(name).Enabled);
