@@ -48,6 +48,7 @@ namespace AxTellaZa
         static readonly int[] PluTypes = { 9, 97, 98 };
         static readonly int[] ReportTypes = { 45, 49, 211, 212, 213, 214, 215 };
         static readonly int[] ShortPageKeyTypes = { 77, 78, 187, 188 };
+        static readonly int[] KeyDesignTypes = { 179, 185 };
 
         readonly HashSet<string> m_sessions = new HashSet<string>();
         readonly Dictionary<string, string> m_ftpSessions = new Dictionary<string, string>();
@@ -95,7 +96,7 @@ namespace AxTellaZa
                         int half = data.Length / 2;
                         data = data.Substring(0, half).PadRight(72 * 6, '0') + data.Substring(half).PadRight(72 * 6, '0');
                     }
-                    int keyLength = PluTypes.Contains(dataType) ? 10 : 6;
+                    int keyLength = PluTypes.Contains(dataType) ? 10 : KeyDesignTypes.Contains(dataType) ? 12 : 6;
                     int at = records.FindIndex(r => Key(r, keyLength) == Key(data, keyLength));
                     if (at >= 0) records[at] = data; else records.Add(data);
                     File.WriteAllLines(path, records);

@@ -282,7 +282,8 @@ namespace OCX_Csharp.Tests
                 w.Check(layout);
                 w.Run("btnSendDesign");
                 Assert.Equal("Send Key Design- IP:" + Ip + "  Key No:" + keys, w.Log[w.Log.Length - 3]);
-                Assert.Equal(keys.ToString("0000"), w.Records(dataType).Single().Substring(8, 4));
+                Assert.Equal(Enumerable.Range(1, keys).Select(k => k.ToString("0000")),
+                    w.Records(dataType).Select(r => r.Substring(8, 4)));
             }
         }
 
