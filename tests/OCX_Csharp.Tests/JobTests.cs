@@ -76,6 +76,7 @@ namespace OCX_Csharp.Tests
                 string[] lines = File.ReadAllLines(w.GetData("PLUData.txt"));
                 Assert.Equal(200, lines.Length);
                 Assert.Equal("7", lines[6].Split(',')[1]);
+                Assert.Equal(new[] { "123456789012", "02" }, lines[6].Split(',').Skip(52).Take(2));
                 Assert.Equal("Get PLU- IP:" + Ip + "  Completed", w.Log[w.Log.Length - 2]);
             }
         }
@@ -194,9 +195,11 @@ namespace OCX_Csharp.Tests
                     w.Give(int.Parse(report[0]), Report(1, "00"), Report(1, "01"), Report(2, "00"));
                     w.Check(report[1]);
                 }
+                w.Give(49, Report(1, "00"), Report(1, "01"), Report(2, "00").Remove(36, 10).Insert(36, "9999999999"));
                 w.Run("btnGetReport");
                 foreach (string[] report in Reports)
                     Assert.Equal(new[] { "1", "2" }, File.ReadAllLines(w.GetData(report[2])).Select(l => l.Split(',')[0]));
+                Assert.Equal("9999999999", File.ReadAllLines(w.GetData("Report_Tax.txt"))[1].Split(',')[7]);
                 Assert.Equal(1, w.Log.Count(l => l.StartsWith("Disconnected")));
                 Assert.Equal("Report_Tax- IP:" + Ip + "  Completed", w.Log[w.Log.Length - 2]);
             }

@@ -64,6 +64,13 @@ namespace OCX_Csharp
                                     strData = MakePLUSampleData_V06(nSentCount + 1);
                                     axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_PLU_V06, strData);
                                 }
+                                else
+                                {
+                                    // There is no V05 sample record, so a V05 sequence ends here
+                                    // rather than wait for a reply that no send will bring.
+                                    DisconnectScale(e.sIP, e.shScaleID);
+                                    break;
+                                }
                                 // Keeping the count per address lets several scales run their
                                 // sequences at the same time without sharing a counter.
                                 m_arrSentCount[e.sIP] = nSentCount + 1;
@@ -670,7 +677,7 @@ namespace OCX_Csharp
             strReturn += GetEcodingBlankString(strTemp,55); // longname
             strTemp = String.Format("PLU_{0} name2", iPluNo);
             strReturn += GetEcodingBlankString(strTemp,55); // shortname
-            strTemp = String.Format("name3", iPluNo);
+            strTemp = String.Format("PLU_{0} name3", iPluNo);
             strReturn += GetEcodingBlankString(strTemp,55); // reportname
             strTemp = String.Format("PLU_{0} name4", iPluNo);
             strReturn += GetEcodingBlankString(strTemp,55); // todayname

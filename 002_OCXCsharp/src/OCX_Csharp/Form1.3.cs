@@ -732,16 +732,16 @@ namespace OCX_Csharp
                     //AddText
                     strValue = Encode.GetString(byteData, nOffset, 4096).Trim();
                     nOffset += 4096;
-                    strMessage += string.Format("{0}", strValue);
+                    strMessage += string.Format("{0},", strValue);
 
                     strValue = Encode.GetString(byteData, nOffset, 50).Trim();
                     nOffset += 50;
-                    strMessage += string.Format("{0}", strValue);
+                    strMessage += string.Format("{0},", strValue);
 
                     //Cooking Date
                     strValue = Encode.GetString(byteData, nOffset, 10).Trim();
                     nOffset += 10;
-                    strMessage += string.Format("{0}", strValue);
+                    strMessage += string.Format("{0},", strValue);
 
 
                     //MinStdWeight
@@ -839,9 +839,9 @@ namespace OCX_Csharp
             }
             catch (System.Exception ex)
             {
-                // The message is kept in a local only. The method continues and returns 1 as if
-                // the write succeeded.
+                // The message is kept in a local only. No line was written, so the method returns 0.
                 string msg = ex.Message;
+                return nResult;
             }
 
             /********************** stream write ******************************/

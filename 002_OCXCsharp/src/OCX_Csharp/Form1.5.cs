@@ -349,9 +349,9 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                // A 10-digit field is parsed into Int32. Values above 2147483647, for example
-                // 9999999999, throw OverflowException.
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                // A 10-digit field is parsed into Int64, as it can exceed 2147483647, for example
+                // 9999999999.
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -360,7 +360,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -369,7 +369,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -378,7 +378,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -387,7 +387,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -396,7 +396,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -405,7 +405,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -414,7 +414,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -423,7 +423,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 2)));
@@ -432,7 +432,7 @@ namespace OCX_Csharp
                 strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 6)));
                 iOffset +=  6;
 
-                strWriteData += String.Format("{0},", Convert.ToInt32(encd.GetString(p_buffer, iOffset, 10)));
+                strWriteData += String.Format("{0},", Convert.ToInt64(encd.GetString(p_buffer, iOffset, 10)));
                 iOffset +=  10;
 
                 // The trailing text is trimmed and closes the line with no comma after it.
@@ -733,7 +733,7 @@ namespace OCX_Csharp
             {
                 if (sIP.Equals((string)dgScaleInfo.Rows[i].Cells[0].Value))
                 {
-                    // Column 3 is read here, the same column the other handlers pass as the port.
+                    // Column 3 is the Version column, which the other handlers pass as strPort.
                     sVersion = (string)dgScaleInfo.Rows[i].Cells[3].Value;
                 }
             }

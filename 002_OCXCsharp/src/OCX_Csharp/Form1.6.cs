@@ -49,12 +49,15 @@ namespace OCX_Csharp
             }
 
             // The read-back writes to a single file, so it is meant for exactly one scale. With
-            // two or more rows selected a message is shown, but the loop below still runs over
-            // every selected row.
+            // two or more rows selected a message is shown, and only the first selected row is
+            // read, as in Get PLU.
             iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             if (iSelectRow > 1)
+            {
                 MessageBox.Show("Select only one IP for upload");
+                iSelectRow = 1;
+            }
             else if (iSelectRow == 0) MessageBox.Show("Select Scale");
 
             // In every handler, cell 0 of a row holds the IP, cell 2 the port and cell 3 the
