@@ -10,13 +10,6 @@ namespace OCX_Csharp
     public partial class Form1 : Form
     {
         /// <summary>
-        /// These values are passed to GetKeyType to choose between the product-number key type and
-        /// the key-design type.
-        /// </summary>
-        const int SCALE_TYPE_PRODUCT = 3;
-        const int SCALE_TYPE_DESIGN = 4;
-
-        /// <summary>
         /// 사용 중인 모든 리소스를 정리합니다.
         /// </summary>
         /// <param name="disposing">관리되는 리소스를 삭제해야 하면 true이고, 그렇지 않으면 false입니다.</param>
@@ -34,8 +27,8 @@ namespace OCX_Csharp
             int nRtn = 0;
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow;
             int iKeyType = 0;
             m_arrKeypad.Clear();
@@ -60,26 +53,26 @@ namespace OCX_Csharp
             }
             else if (iSelectRow == 0) MessageBox.Show("Select Scale");
 
-            // In every handler, cell 0 of a row holds the IP, cell 2 the port and cell 3 the
-            // communication type string passed through to the control.
+            // In every handler, cell 0 of a row holds the IP, cell 2 the model and cell 3 the
+            // version string passed through to the control.
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
                 /////////////////////////////////////////////////
                 // Communication connect
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
-                    // SCALE_TYPE_PRODUCT asks GetKeyType for the key type used for product-number
-                    // keys. SCALE_TYPE_DESIGN is used instead when sending a key design.
-                    iKeyType = GetKeyType(SCALE_TYPE_PRODUCT, iCommPort);
+                    // DF_KEY_STEP_PRODUCT asks GetKeyType for the key type used for product-number
+                    // keys. DF_KEY_STEP_DESIGN is used instead when sending a key design.
+                    iKeyType = GetKeyType(CCommon.DF_KEY_STEP_PRODUCT, nModel);
                     // Mode 2 is the mode this form uses to read data back. The data string is
                     // empty because nothing is uploaded.
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                              2, iKeyType, "");
                 }
                 else
@@ -96,8 +89,8 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
             int iKeyType;
             // The per-IP sent counts are cleared so that counts from an earlier send do not carry
@@ -108,14 +101,14 @@ namespace OCX_Csharp
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
-                    iKeyType = GetKeyType(SCALE_TYPE_DESIGN, iCommPort);
+                    iKeyType = GetKeyType(CCommon.DF_KEY_STEP_DESIGN, nModel);
                     // For key designs the limit comes from GetSelfKeyLimit. The ingredient send
                     // sets a fixed limit of 10 instead.
                     m_iSendLimit = GetSelfKeyLimit();
@@ -123,7 +116,7 @@ namespace OCX_Csharp
                     // Only the first batch is built here, and the call records one batch sent for
                     // this IP.
                     strData = MakeKeyDesignSampleData(1);
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, iKeyType, strData);
                     // One entry is kept per IP, holding the number of batches sent so far. It
                     // starts at 1 because batch 1 was just sent.
@@ -146,22 +139,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeLabelMsgSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 15, strData);
                 }
                 else
@@ -178,22 +171,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeScrollMsgSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 203, strData);
                 }
                 else
@@ -210,22 +203,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeStoreSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 26, strData);
                 }
                 else
@@ -242,22 +235,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeUserSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 29, strData);
                 }
                 else
@@ -274,22 +267,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeDiscountSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 216, strData);
                 }
                 else
@@ -306,22 +299,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeNutrifactSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 201, strData);
                 }
                 else
@@ -338,8 +331,8 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
             // The ingredient send uses a fixed limit of 10, set here before any scale is
             // contacted.
@@ -352,16 +345,16 @@ namespace OCX_Csharp
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     // This builds batch 1, and one batch is recorded for this IP.
                     strData = MakeIngredientSampleData(1);
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 20, strData);
                     m_arrSentCount.Add(strIP, 1);
                 }
@@ -380,22 +373,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeKrSlaughterSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 87, strData);
                 }
                 else
@@ -412,22 +405,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeKrTraceabilitySampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 186, strData);
                 }
                 else
@@ -444,22 +437,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeGradeSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 108, strData);
                 }
                 else
@@ -476,22 +469,22 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeOriginSampleData();
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         3, 16, strData);
                 }
                 else
@@ -608,24 +601,24 @@ namespace OCX_Csharp
             string strData = "";
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     strData = MakeDeleteOnePLUData();
                     // Mode 4 with data kind 98 deletes the product or products given in the data
                     // string.
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                         4, 98, strData);
                 }
                 else
@@ -641,23 +634,23 @@ namespace OCX_Csharp
             int nRtn = 0;
             int iRow;
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
             int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
 
             for (int i = 0; i < iSelectRow; i++)
             {
                 iRow = dgScaleInfo.SelectedRows[i].Index;
-                iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
+                nModel = Convert.ToInt32(dgScaleInfo.Rows[iRow].Cells[2].Value);
                 strIP = (string)dgScaleInfo.Rows[iRow].Cells[0].Value;
-                strDLLCommType = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[iRow].Cells[3].Value;
 
-                nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+                nRtn = ConnectScale(strIP, -1, nModel, strVersion);
                 if (nRtn > 0)
                 {
                     // Mode 5 with data kind 98 and an empty data string is the form's call for
                     // deleting all products on that scale.
-                    nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                    nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                     5, 98, "");
                 }
                 else
@@ -673,8 +666,8 @@ namespace OCX_Csharp
             int nRtn = 0;
             string strData = "";
             string strIP = "";
-            string strDLLCommType = "";
-            int iCommPort = 0;
+            string strVersion = "";
+            int nModel = 0;
 
             // Without a selected row there is no scale to address, so the handler stops here.
             if (dgScaleInfo.SelectedRows.Count == 0)
@@ -687,18 +680,18 @@ namespace OCX_Csharp
             // when several rows are selected.
             int iSelectRow = dgScaleInfo.SelectedRows[0].Index;
 
-            iCommPort = Convert.ToInt32(dgScaleInfo.Rows[iSelectRow].Cells[2].Value);
+            nModel = Convert.ToInt32(dgScaleInfo.Rows[iSelectRow].Cells[2].Value);
             strIP = (string)dgScaleInfo.Rows[iSelectRow].Cells[0].Value;
-            strDLLCommType = (string)dgScaleInfo.Rows[iSelectRow].Cells[3].Value;
+            strVersion = (string)dgScaleInfo.Rows[iSelectRow].Cells[3].Value;
 
-            nRtn = ConnectScale(strIP, -1, iCommPort, strDLLCommType);
+            nRtn = ConnectScale(strIP, -1, nModel, strVersion);
             // The delete data is built before the connection result is checked. It is only sent
             // when the connection succeeds.
             strData = MakeDeleteReportString();
             if (nRtn > 0)
             {
                 // Mode 4 with data kind 30 sends the report delete request.
-                nRtn = axCasScale1.SendDataString(strIP, -1, iCommPort, strDLLCommType,
+                nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
                     4, 30, strData);
             }
             else

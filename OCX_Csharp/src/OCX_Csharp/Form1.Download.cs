@@ -534,7 +534,7 @@ namespace OCX_Csharp
             int nIndex;
             string strVersion;
             int nLanguageCode = 0;            
-            Encoding nEncoding = Encoding.ASCII;
+            Encoding encoding = Encoding.ASCII;
 
             // SelectedRows[0] throws ArgumentOutOfRangeException when no row is selected, so a row
             // must be selected before any record with padded text is built.
@@ -557,13 +557,13 @@ namespace OCX_Csharp
             }
             if (nLanguageCode == 0)
             {
-                nEncoding = Encoding.ASCII;
+                encoding = Encoding.ASCII;
             }
             else
             {
-                nEncoding = Encoding.GetEncoding(nLanguageCode);
+                encoding = Encoding.GetEncoding(nLanguageCode);
             }
-            return nEncoding;
+            return encoding;
         }
 
 

@@ -462,13 +462,13 @@ namespace OCX_Csharp
             // Only the first selected row is used; with no row selected, SelectedRows[0] throws,
             // so callers must check the selection first.
             int ndgIndex = dgScaleInfo.SelectedRows[0].Index;
-            // Grid columns are read by position: 0 holds the IP, 2 the model number, 3 the port.
+            // Grid columns are read by position: 0 holds the IP, 2 the model number, 3 the version.
             // Reordering the grid columns breaks every handler in this file.
             nModel  = Convert.ToInt32(dgScaleInfo.Rows[ndgIndex].Cells[2].Value);
             strIp   = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
-            string strPort = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
+            string strVersion = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
 
-            rtn = ConnectScale(strIp, -1, nModel, strPort);
+            rtn = ConnectScale(strIp, -1, nModel, strVersion);
             // The request string is built even when the connection fails; it is only sent when
             // ConnectScale returned a positive value.
             pData = MakeGetPLUString(nGetIndex);
@@ -477,7 +477,7 @@ namespace OCX_Csharp
                 // In this file, command 2 is used for requests to the scale and command 3 for
                 // sends to it. 98 is the data type used for both the product request and the
                 // product send.
-                rtn = axCasScale1.SendDataString(strIp, -1, nModel, strPort, 2, 98, pData);
+                rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 2, 98, pData);
             }
             else
             {
@@ -493,7 +493,7 @@ namespace OCX_Csharp
             int rtn = 0;
             string strIp = "";
             int nModel;
-            string strPort;
+            string strVersion;
 
             // The output file is deleted once, before any request, so replies from every selected
             // scale go into a fresh file.
@@ -510,13 +510,13 @@ namespace OCX_Csharp
                 int ndgIndex = dgScaleInfo.SelectedRows[i].Index;
                 nModel  = Convert.ToInt32(dgScaleInfo.Rows[ndgIndex].Cells[2].Value);
                 strIp   = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
-                strPort = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
+                strVersion = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
 
-                rtn = ConnectScale(strIp, -1, nModel, strPort);
+                rtn = ConnectScale(strIp, -1, nModel, strVersion);
                 if (rtn > 0)
                 {
                     int nKeyType = GetKeyType(2, nModel);
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strPort, 2, nKeyType, "");
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 2, nKeyType, "");
                 }
                 else
                 {
@@ -546,9 +546,9 @@ namespace OCX_Csharp
             int ndgIndex = dgScaleInfo.SelectedRows[0].Index;
             nModel  = Convert.ToInt32(dgScaleInfo.Rows[ndgIndex].Cells[2].Value);
             strIp   = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
-            string strPort = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
+            string strVersion = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
 
-            rtn = ConnectScale(strIp, -1, nModel, strPort);
+            rtn = ConnectScale(strIp, -1, nModel, strVersion);
 
             // m_nReportTypeCount selects the current report type. nOrder selects the position
             // within that type and is passed into the request string.
@@ -556,7 +556,7 @@ namespace OCX_Csharp
             pData = MakeGetReportString(nDataType, nOrder);
             if (rtn > 0)
             {
-                rtn = axCasScale1.SendDataString(strIp, -1, nModel, strPort, 2, nDataType, pData);
+                rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 2, nDataType, pData);
             }
             else
             {
@@ -733,7 +733,7 @@ namespace OCX_Csharp
             {
                 if (sIP.Equals((string)dgScaleInfo.Rows[i].Cells[0].Value))
                 {
-                    // Column 3 is the Version column, which the other handlers pass as strPort.
+                    // Column 3 is the Version column, which the other handlers pass as strVersion.
                     sVersion = (string)dgScaleInfo.Rows[i].Cells[3].Value;
                 }
             }
@@ -745,9 +745,6 @@ namespace OCX_Csharp
             string strIp = "";
             int nModel = 0;
             int rtn;
-            // -1 is passed as the second argument, as in every other call in this file, but here
-            // typed as short.
-            short nICheckScanner = -1;
 
             int nSelectCnt = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
             for (nIndex = 0; nIndex < nSelectCnt; ++nIndex)
@@ -757,7 +754,7 @@ namespace OCX_Csharp
 
                 strIp   = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
                 // The version request passes an empty port, unlike the data handlers.
-                rtn = ConnectScale(strIp, nICheckScanner, nModel, "");
+                rtn = ConnectScale(strIp, -1, nModel, "");
                 if (rtn > 0)
                 {
                     // Only these models are sent the version request (type 62). Other models are
@@ -768,7 +765,7 @@ namespace OCX_Csharp
                         nModel == 7200  ||
                         nModel == 7210  )
                     {
-                        rtn = axCasScale1.SendDataString(strIp, nICheckScanner, nModel, "", 2, 62, "");
+                        rtn = axCasScale1.SendDataString(strIp, -1, nModel, "", 2, 62, "");
                     }
                 }
                 else
@@ -802,13 +799,13 @@ namespace OCX_Csharp
                 int ndgIndex = dgScaleInfo.SelectedRows[i].Index;
                 nModel  = Convert.ToInt32(dgScaleInfo.Rows[ndgIndex].Cells[2].Value);
                 strIp   = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
-                string strPort = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
+                string strVersion = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
 
-                rtn = ConnectScale(strIp, -1, nModel, strPort);
+                rtn = ConnectScale(strIp, -1, nModel, strVersion);
                 if (rtn > 0)
                 {
                     pData = MakePLUSampleData_V06(1);
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strPort, 3, 98, pData);
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 3, 98, pData);
 
                     // The entry is keyed by IP and is only added when the connection succeeded.
                     m_arrSentCount.Add(strIp, 1);
@@ -869,17 +866,17 @@ namespace OCX_Csharp
 
                 nModel  = Convert.ToInt32(dgScaleInfo.Rows[ndgIndex].Cells[2].Value);
                 strIp   = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
-                string strPort = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
+                string strVersion = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
                 
 
-                rtn = ConnectScale(strIp, -1, nModel, strPort);
+                rtn = ConnectScale(strIp, -1, nModel, strVersion);
                 if (rtn > 0)
                 {
                     int nKeyType = GetKeyType(1, nModel);
 
                     pData = MakePLUKeySampleData(nKeyType);
 
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strPort, 3, nKeyType, pData);
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 3, nKeyType, pData);
                 }
                 else
                 {
@@ -897,7 +894,7 @@ namespace OCX_Csharp
             m_arrKeypad.Clear();
             string strPath;
             int nModel;
-            string strPort;
+            string strVersion;
             strPath = String.Format("GetData/KeyData.txt");
             FileInfo fileInfoSource = new FileInfo(strPath);
             if (fileInfoSource.Exists)
@@ -921,16 +918,16 @@ namespace OCX_Csharp
                 int ndgIndex = dgScaleInfo.SelectedRows[i].Index;
                  nModel = Convert.ToInt32(dgScaleInfo.Rows[ndgIndex].Cells[2].Value);
                  strIp = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
-                 strPort = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
+                 strVersion = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
 
-                rtn = ConnectScale(strIp, -1, nModel, strPort);
+                rtn = ConnectScale(strIp, -1, nModel, strVersion);
                 if (rtn > 0)
                 {
 
                     // Keypad send and request both use step 1, so both use the same key data type
                     // for a layout.
                     int nKeyType = GetKeyType(1, nModel);
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strPort, 2, nKeyType, "");
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 2, nKeyType, "");
                 }
                 else
                 {
@@ -950,7 +947,7 @@ namespace OCX_Csharp
             string strIp = "";
             int nModel = 0;
             int nSelectCnt = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
-            string strTool;
+            string strLog;
 
             m_iSendLimit = 10;
 
@@ -961,7 +958,7 @@ namespace OCX_Csharp
 
                 nModel  = Convert.ToInt32(dgScaleInfo.Rows[ndgIndex].Cells[2].Value);
                 strIp   = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
-                string strPort = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
+                string strVersion = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
                 // Image files are taken from this fixed folder. The FTP connection has to succeed
                 // before any file is sent.
                 string path = "C:\\Users\\Public\\Pictures\\Sample Pictures";
@@ -980,7 +977,7 @@ namespace OCX_Csharp
                         path = String.Format("C:\\Users\\Public\\Pictures\\Sample Pictures\\{0}", fileName);
 
                         // 31 is the data type used for image file sends.
-                        rtn = axCasScale1.SendFile(strIp, -1, nModel, strPort, 31, 0, path, fileName);
+                        rtn = axCasScale1.SendFile(strIp, -1, nModel, strVersion, 31, 0, path, fileName);
 
                         // The entry is added inside the file loop, once per file sent.
                         m_arrSentCount.Add(strIp, 1);
@@ -988,8 +985,8 @@ namespace OCX_Csharp
                 }
                 else
                 {
-                    strTool = "State: Connection Fail    IP:" + strIp;
-                    ListBoxResult.Items.Add(strTool);
+                    strLog = "State: Connection Fail    IP:" + strIp;
+                    ListBoxResult.Items.Add(strLog);
                 }
             }
         }
@@ -1010,8 +1007,8 @@ namespace OCX_Csharp
 
                 nModel  = Convert.ToInt32(dgScaleInfo.Rows[ndgIndex].Cells[2].Value);
                 strIp   = (string)dgScaleInfo.Rows[ndgIndex].Cells[0].Value;
-                string strPort = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
-                rtn = ConnectScale(strIp, -1, nModel, strPort);
+                string strVersion = (string)dgScaleInfo.Rows[ndgIndex].Cells[3].Value;
+                rtn = ConnectScale(strIp, -1, nModel, strVersion);
                 if (rtn > 0)
                 {
                     // Step 3 only maps to a nonzero type for the self layouts; other layouts send
@@ -1020,7 +1017,7 @@ namespace OCX_Csharp
 
                     pData = MakePLUKeySampleData(nKeyType);
 
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strPort, 3, nKeyType, pData);
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 3, nKeyType, pData);
 
                 }
                 else

@@ -237,7 +237,7 @@ namespace OCX_Csharp
         {
             int iRet = Define.CReturn.NOTHING;
 
-            string sIp = "";
+            string sMessage = "";
             string sResult = "";
             string sPicVersion = "";
 
@@ -253,16 +253,16 @@ namespace OCX_Csharp
                     int iCount = m_arrSentCount[e.sIP];
 
                     //UI에 보낸사진 결과 출력
-                    sIp = "Put file";
-                    sResult = sIp + "- IP:" + e.sIP + "  Count:" + Convert.ToString(iCount);
+                    sMessage = "Put file";
+                    sResult = sMessage + "- IP:" + e.sIP + "  Count:" + Convert.ToString(iCount);
                     ListBoxResult.Items.Add(sResult);
 
                     //보내는 사진 수를 비교
                     if (iCount >= m_iSendLimit)
                     {
                         //iCount 가 iLimit 에 도달했을경우 작업 종료
-                        sIp = "Put File";
-                        sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                        sMessage = "Put File";
+                        sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                         ListBoxResult.Items.Add(sResult);
                         DisconnectFTP(e.sIP, e.shScaleID);
                     }
@@ -307,7 +307,7 @@ namespace OCX_Csharp
         {
             int iRet = Define.CReturn.NOTHING;
 
-            string sIp = "";
+            string sMessage = "";
             string sResult = "";
             int i;
 
@@ -319,8 +319,8 @@ namespace OCX_Csharp
                     switch (e.iResult)
                     {
                         case 1001:
-                            sIp = "Get Version";
-                            sResult = sIp + "- IP:" + e.sIP + "  Verson:" + e.sData;
+                            sMessage = "Get Version";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Verson:" + e.sData;
                             ListBoxResult.Items.Add(sResult);
 
                             // Every row whose IP matches is updated, so duplicate IP rows all
@@ -347,8 +347,8 @@ namespace OCX_Csharp
                     switch (e.iResult)
                     {
                         case 1001:
-                            sIp = "Get PLU";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Get PLU";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             // Type 97 is acknowledged and the next index is still requested, but
@@ -364,8 +364,8 @@ namespace OCX_Csharp
                             GetPLU(m_nGetIndex);
                             break;
                         case 99:
-                            sIp = "Get PLU";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Get PLU";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
@@ -382,8 +382,8 @@ namespace OCX_Csharp
                     switch (e.iResult)
                     {
                         case 1001:
-                            sIp = "Get KEY_PLU";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Get KEY_PLU";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             WriteGetKeyPluData(e.iDataType, e.sData);
@@ -402,8 +402,8 @@ namespace OCX_Csharp
                     switch (e.iResult)
                     {
                         case 1001:
-                            sIp = "Get KEY_PLU";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Get KEY_PLU";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             WriteGetKeyPluData(e.iDataType, e.sData);
@@ -425,8 +425,8 @@ namespace OCX_Csharp
                     switch (e.iResult)
                     {
                         case 1001:
-                            sIp = "Get KEY Function";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Get KEY Function";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
                             WriteGetKeyFunctionData(e.iDataType, e.sData);
@@ -442,8 +442,8 @@ namespace OCX_Csharp
                     switch (e.iResult)
                     {
                         case 1001:
-                            sIp = "Get KEY_PRODUCT_NO";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Get KEY_PRODUCT_NO";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             WriteGetKeyPluData(e.iDataType, e.sData);
@@ -465,8 +465,8 @@ namespace OCX_Csharp
                             m_nReportOrderInType++;
                             WriteGetReportPLUData(e.sData);
 
-                            sIp = "Report_Plu";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Report_Plu";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             // Reads the order number at a fixed offset and width in the record; a
@@ -480,8 +480,8 @@ namespace OCX_Csharp
                             
                             break;
                         case 99:
-                            sIp = "Report_Plu";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Report_Plu";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
                             // GetNextReport moves on to the next checked report type; the scale is
@@ -502,8 +502,8 @@ namespace OCX_Csharp
                             m_nReportOrderInType++;
                             WriteGetReportTaxData(e.sData);
 
-                            sIp = "Report_Tax";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Report_Tax";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             m_nReportOrderInType = Convert.ToInt32(e.sData.Substring((int)Define.eTASKDATA.ORDER, (int)Define.eSIZE.TASKORDER));
@@ -514,8 +514,8 @@ namespace OCX_Csharp
                             // comes first.
                             if (m_nReportOrderInType >= GetReportMaxOrder(e.iScaleModel, e.iDataType))
                             {
-                                sIp = "Report_Tax";
-                                sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                                sMessage = "Report_Tax";
+                                sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
                                 if (GetNextReport() == Define.CReturn.NOTHING)
@@ -527,8 +527,8 @@ namespace OCX_Csharp
                             }
                             break;
                         case 99:
-                            sIp = "Report_Tax";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Report_Tax";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
                             if (GetNextReport() == Define.CReturn.NOTHING)
@@ -546,8 +546,8 @@ namespace OCX_Csharp
                             m_nReportOrderInType++;
                             WriteGetReportClerkData_V02(e.sData);
 
-                            sIp = "Report_Clerk";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Report_Clerk";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             m_nReportOrderInType = Convert.ToInt32(e.sData.Substring((int)Define.eTASKDATA.ORDER, (int)Define.eSIZE.TASKORDER));
@@ -555,8 +555,8 @@ namespace OCX_Csharp
 
                             if (m_nReportOrderInType >= GetReportMaxOrder(e.iScaleModel, e.iDataType))
                             {
-                                sIp = "Report_Clerk";
-                                sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                                sMessage = "Report_Clerk";
+                                sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
                                 if (GetNextReport() == Define.CReturn.NOTHING)
@@ -568,8 +568,8 @@ namespace OCX_Csharp
                             }
                             break;
                         case 99:
-                            sIp = "Report_Clerk";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Report_Clerk";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
                             if (GetNextReport() == Define.CReturn.NOTHING)
@@ -592,8 +592,8 @@ namespace OCX_Csharp
                             // writing the current record.
                             if (CheckScaleMode(e.sData) == 1)
                             {
-                                sIp = "Report_Scale";
-                                sResult = sIp + "- IP:" + e.sIP;
+                                sMessage = "Report_Scale";
+                                sResult = sMessage + "- IP:" + e.sIP;
                                 ListBoxResult.Items.Add(sResult);
 
                                 m_nReportOrderInType = Convert.ToInt32(e.sData.Substring((int)Define.eTASKDATA.ORDER, (int)Define.eSIZE.TASKORDER));
@@ -603,8 +603,8 @@ namespace OCX_Csharp
                             }
                             else
                             {
-                                sIp = "Report_Scale";
-                                sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                                sMessage = "Report_Scale";
+                                sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
                                 if (GetNextReport() == Define.CReturn.NOTHING)
@@ -613,8 +613,8 @@ namespace OCX_Csharp
 
                             break;
                         case 99:
-                            sIp = "Report_Scale";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Report_Scale";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
                             if (GetNextReport() == Define.CReturn.NOTHING)
@@ -632,8 +632,8 @@ namespace OCX_Csharp
                             m_nReportOrderInType++;
                             WriteGetReportDeptData_V02(e.sData);
 
-                            sIp = "Report_Dept";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Report_Dept";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             m_nReportOrderInType = Convert.ToInt32(e.sData.Substring((int)Define.eTASKDATA.ORDER, (int)Define.eSIZE.TASKORDER));
@@ -641,8 +641,8 @@ namespace OCX_Csharp
 
                             if (m_nReportOrderInType >= GetReportMaxOrder(e.iScaleModel, e.iDataType))
                             {
-                                sIp = "Report_Dept";
-                                sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                                sMessage = "Report_Dept";
+                                sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
                                 if (GetNextReport() == Define.CReturn.NOTHING)
@@ -654,8 +654,8 @@ namespace OCX_Csharp
                             }
                             break;
                         case 99:
-                            sIp = "Report_Dept";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Report_Dept";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
                             if (GetNextReport() == Define.CReturn.NOTHING)
@@ -673,8 +673,8 @@ namespace OCX_Csharp
                             m_nReportOrderInType++;
                             WriteGetReportGroupData_V02(e.sData);
 
-                            sIp = "Report_Group";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Report_Group";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             m_nReportOrderInType = Convert.ToInt32(e.sData.Substring((int)Define.eTASKDATA.ORDER, (int)Define.eSIZE.TASKORDER));
@@ -682,8 +682,8 @@ namespace OCX_Csharp
 
                             if (m_nReportOrderInType >= GetReportMaxOrder(e.iScaleModel, e.iDataType))
                             {
-                                sIp = "Report_Group";
-                                sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                                sMessage = "Report_Group";
+                                sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
                                 if (GetNextReport() == Define.CReturn.NOTHING)
@@ -695,8 +695,8 @@ namespace OCX_Csharp
                             }
                             break;
                         case 99:
-                            sIp = "Report_Group";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Report_Group";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
                             if (GetNextReport() == Define.CReturn.NOTHING)
@@ -714,8 +714,8 @@ namespace OCX_Csharp
                             m_nReportOrderInType++;
                             WriteGetReportHourlyData_V02(e.sData);
 
-                            sIp = "Report_Hourly";
-                            sResult = sIp + "- IP:" + e.sIP;
+                            sMessage = "Report_Hourly";
+                            sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             m_nReportOrderInType = Convert.ToInt32(e.sData.Substring((int)Define.eTASKDATA.ORDER, (int)Define.eSIZE.TASKORDER));
@@ -723,8 +723,8 @@ namespace OCX_Csharp
 
                             if (m_nReportOrderInType >= GetReportMaxOrder(e.iScaleModel, e.iDataType))
                             {
-                                sIp = "Report_Hourly";
-                                sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                                sMessage = "Report_Hourly";
+                                sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                                 ListBoxResult.Items.Add(sResult);
 
                                 if (GetNextReport() == Define.CReturn.NOTHING)
@@ -737,8 +737,8 @@ namespace OCX_Csharp
 
                             break;
                         case 99:
-                            sIp = "Report_Hourly";
-                            sResult = sIp + "- IP:" + e.sIP + "  Completed";
+                            sMessage = "Report_Hourly";
+                            sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
 
                             if (GetNextReport() == Define.CReturn.NOTHING)
