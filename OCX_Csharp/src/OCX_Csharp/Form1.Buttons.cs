@@ -73,7 +73,7 @@ namespace OCX_Csharp
                     // Mode 2 is the mode this form uses to read data back. The data string is
                     // empty because nothing is uploaded.
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                             2, iKeyType, "");
+                             CCommon.DF_ACTION_UPLOAD, iKeyType, "");
                 }
                 else
                 {
@@ -117,7 +117,7 @@ namespace OCX_Csharp
                     // this IP.
                     strData = MakeKeyDesignSampleData(1);
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, iKeyType, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, iKeyType, strData);
                     // One entry is kept per IP, holding the number of batches sent so far. It
                     // starts at 1 because batch 1 was just sent.
                     m_arrSentCount.Add(strIP, 1);
@@ -155,7 +155,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeLabelMsgSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 15, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_SALEMSG, strData);
                 }
                 else
                 {
@@ -187,7 +187,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeScrollMsgSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 203, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_SCROLLMSG_V03, strData);
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeStoreSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 26, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_STORE, strData);
                 }
                 else
                 {
@@ -251,7 +251,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeUserSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 29, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_SECURITY, strData);
                 }
                 else
                 {
@@ -283,7 +283,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeDiscountSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 216, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_DISC_V02, strData);
                 }
                 else
                 {
@@ -315,7 +315,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeNutrifactSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 201, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_NUTRIFACT_V02, strData);
                 }
                 else
                 {
@@ -355,7 +355,7 @@ namespace OCX_Csharp
                     // This builds batch 1, and one batch is recorded for this IP.
                     strData = MakeIngredientSampleData(1);
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 20, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_INGREDIENT, strData);
                     m_arrSentCount.Add(strIP, 1);
                 }
                 else
@@ -389,7 +389,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeKrSlaughterSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 87, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_SLAUGHTERHOUSE, strData);
                 }
                 else
                 {
@@ -421,7 +421,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeKrTraceabilitySampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 186, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_LIVESTOCK_V06, strData);
                 }
                 else
                 {
@@ -453,7 +453,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeGradeSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 108, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_MEATGRADE, strData);
                 }
                 else
                 {
@@ -485,7 +485,7 @@ namespace OCX_Csharp
                 {
                     strData = MakeOriginSampleData();
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        3, 16, strData);
+                        CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_ORIGIN, strData);
                 }
                 else
                 {
@@ -511,7 +511,7 @@ namespace OCX_Csharp
             // Tax checked, the list is 215, 45, 49.
             if (ckScale.Checked)
             {
-                m_arrCheckedReport.Add(215);
+                m_arrCheckedReport.Add(CCommon.DF_DATA_REPORT_SCALE_V02);
                 strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Scale.txt");
                 // Each checked report's old file is deleted first, so no data from an earlier
                 // request remains in it.
@@ -523,7 +523,7 @@ namespace OCX_Csharp
             }
             if (ckPLU.Checked)
             {
-                m_arrCheckedReport.Add(45);
+                m_arrCheckedReport.Add(CCommon.DF_DATA_REPORT_PLU);
                 strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_PLU.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
@@ -533,7 +533,7 @@ namespace OCX_Csharp
             }
             if (ckDept.Checked)
             {
-                m_arrCheckedReport.Add(212);
+                m_arrCheckedReport.Add(CCommon.DF_DATA_REPORT_DEPT_V02);
                 strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Dept.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
@@ -543,7 +543,7 @@ namespace OCX_Csharp
             }
             if (ckGroup.Checked)
             {
-                m_arrCheckedReport.Add(213);
+                m_arrCheckedReport.Add(CCommon.DF_DATA_REPORT_GROUP_V02);
                 strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Group.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
@@ -553,7 +553,7 @@ namespace OCX_Csharp
             }
             if (ckTime.Checked)
             {
-                m_arrCheckedReport.Add(214);
+                m_arrCheckedReport.Add(CCommon.DF_DATA_REPORT_HOURLY_V02);
                 strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Hourly.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
@@ -563,7 +563,7 @@ namespace OCX_Csharp
             }
             if (ckClerk.Checked)
             {
-                m_arrCheckedReport.Add(211);
+                m_arrCheckedReport.Add(CCommon.DF_DATA_REPORT_CLERK_V02);
                 strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Clerk.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
@@ -573,7 +573,7 @@ namespace OCX_Csharp
             }
             if (ckTax.Checked)
             {
-                m_arrCheckedReport.Add(49);
+                m_arrCheckedReport.Add(CCommon.DF_DATA_REPORT_TAX);
                 strFilePull = String.Format(@"{0}/{1}", "GetData", "Report_Tax.txt");
                 FileInfo fi = new FileInfo(strFilePull);
                 if (fi.Exists)
@@ -619,7 +619,7 @@ namespace OCX_Csharp
                     // Mode 4 with data kind 98 deletes the product or products given in the data
                     // string.
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                        4, 98, strData);
+                        CCommon.DF_ACTION_DELETE, CCommon.DF_DATA_PLU_V06, strData);
                 }
                 else
                 {
@@ -651,7 +651,7 @@ namespace OCX_Csharp
                     // Mode 5 with data kind 98 and an empty data string is the form's call for
                     // deleting all products on that scale.
                     nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                    5, 98, "");
+                    CCommon.DF_ACTION_DELETEALL, CCommon.DF_DATA_PLU_V06, "");
                 }
                 else
                 {
@@ -692,7 +692,7 @@ namespace OCX_Csharp
             {
                 // Mode 4 with data kind 30 sends the report delete request.
                 nRtn = axCasScale1.SendDataString(strIP, -1, nModel, strVersion,
-                    4, 30, strData);
+                    CCommon.DF_ACTION_DELETE, CCommon.DF_DATA_REPORT, strData);
             }
             else
             {

@@ -96,7 +96,7 @@ namespace OCX_Csharp
                             strStatus = strMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(strStatus);
                             // Function 키 샘플 데이터 보낸다.
-                            nKeyType = GetKeyType(2, e.iScaleModel);
+                            nKeyType = GetKeyType(CCommon.DF_KEY_STEP_FUNCTION, e.iScaleModel);
                             strData = MakeFunctionKeySampleData(nKeyType);
                             strFileName = ReadVersionFromGrid(e.sIP);
                             axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, CCommon.DF_ACTION_DOWNLOAD, nKeyType, strData);
@@ -159,7 +159,7 @@ namespace OCX_Csharp
                                 strData = MakeKeyDesignSampleData(nSentCount + 1);
                                 // The key type is looked up from the model on each send rather
                                 // than taken from e.iDataType.
-                                nKeyType = GetKeyType(4, e.iScaleModel);
+                                nKeyType = GetKeyType(CCommon.DF_KEY_STEP_DESIGN, e.iScaleModel);
                                 axCasScale1.SendDataString(e.sIP, (short)CasInfo.CAS_ALL_CLIENT, e.iScaleModel, strFileName, CCommon.DF_ACTION_DOWNLOAD, nKeyType, strData);
                                 m_arrSentCount[e.sIP] = nSentCount + 1;
                             }
@@ -438,7 +438,7 @@ namespace OCX_Csharp
                             break;
                         // Result 16 is logged as progress and does not disconnect. The session
                         // ends only on a later COMPLETE or FAIL.
-                        case 16:
+                        case CCommon.DF_ERROR_DELETEING:
                             strMessage = "Deleteing PLU";
                             strStatus = strMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(strStatus);
@@ -553,7 +553,7 @@ namespace OCX_Csharp
             {
                 // Only language 1 maps to a code page. Every other number falls back to ASCII,
                 // where each character counts as one byte.
-                case 1: nLanguageCode = 949; break;                         // 한국어 
+                case CCountry.DF_SCALE_COUNTRY_KOREA: nLanguageCode = 949; break;     // 한국어
             }
             if (nLanguageCode == 0)
             {
@@ -687,7 +687,6 @@ namespace OCX_Csharp
             strReturn += GetEcodingBlankString(strTemp,55); // labelname
             strTemp = String.Format("PLU_{0} name7", iPluNo);
             strReturn += GetEcodingBlankString(strTemp,55); // countryorigin
-            strTemp =
             strTemp = String.Format("PLU_{0} name8", iPluNo);
             strReturn += GetEcodingBlankString(strTemp,55); // englishname
             
@@ -909,17 +908,17 @@ namespace OCX_Csharp
                     strData += String.Format("{0:0000}", Convert.ToInt32(cbCategoryNo.Text));
                     if (rdSelf_7x4.Checked)
                     {
-                        strData += String.Format("{0:0000}", 1); // decimalPoint
+                        strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_7_4);
                         nKeyCount = 196;
                     }
                     else if (rdSelf_8x5.Checked)
                     {
-                        strData += String.Format("{0:0000}", 2); // decimalPoint
+                        strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_8_5);
                         nKeyCount = 200;
                     }
                     else if (rdSelf_9x6.Checked)
                     {
-                        strData += String.Format("{0:0000}", 3); // decimalPoint
+                        strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_9_6);
                         nKeyCount = 162;
                     }
                     for (i = 1; i <= nKeyCount; i++) 
@@ -932,17 +931,17 @@ namespace OCX_Csharp
                     strData += String.Format("{0:0000}", Convert.ToInt32(cbCategoryNo.Text));
                     if (rdSelf_7x4.Checked)
                     {
-                        strData += String.Format("{0:0000}", 1); // decimalPoint
+                        strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_7_4);
                         nKeyCount = 196;
                     }
                     else if (rdSelf_8x5.Checked)
                     {
-                        strData += String.Format("{0:0000}", 2); // decimalPoint
+                        strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_8_5);
                         nKeyCount = 200;
                     }
                     else if (rdSelf_9x6.Checked)
                     {
-                        strData += String.Format("{0:0000}", 3); // decimalPoint
+                        strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_9_6);
                         nKeyCount = 162;
                     }
                     for (i = 1; i <= nKeyCount; i++)
@@ -964,7 +963,7 @@ namespace OCX_Csharp
 
             // Each layout gets as many slots per page as the PLU key layout of the same size: 48,
             // 54, 72 or 12, plus 4 extra for market. Every slot not given a specific code gets
-            // 65535, written as (256*256)-1.
+            // DF_KEY_FUNCTION_SPEEDKEY.
             switch (nKeyType)
             {
                 case CCommon.DF_DATA_KEY_STANDARD_FUNCTION://functionKey V00
@@ -982,12 +981,12 @@ namespace OCX_Csharp
                         }
                         else
                         {
-                            strData += String.Format("{0:000000}", ((256*256)-1));
+                            strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                         }
                     }
                     for (i = 1; i <= 48; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     break;
 
@@ -1002,64 +1001,64 @@ namespace OCX_Csharp
                         {
                             // Slot 54 gets the same 65535 as the default branch, so only slot 10
                             // differs on this page.
-                            strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                            strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                         }
                         else
                         {
-                            strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                            strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                         }
                     }
                     for (i = 1; i <= 54; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     break;
 
                 case CCommon.DF_DATA_KEY_POLE_FUNCTION://functionKeyV06
                     for (i = 1; i <= 72; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     for (i = 1; i <= 72; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     break;
 
                 case CCommon.DF_DATA_KEY_HANGING_FUNCTION:
                     for (i = 1; i <= 72; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     for (i = 1; i <= 72; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     break;
 
                 case CCommon.DF_DATA_KEY_DOUBLE_FUNCTION:
                     for (i = 1; i <= 72; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     for (i = 1; i <= 72; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     for (i = 1; i <= 4; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     break;
 
                 case CCommon.DF_DATA_KEY_SELF_FUNCTION_12_IXLATRO:
                     for (i = 1; i <= 12; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     for (i = 1; i <= 12; i++)
                     {
-                        strData += String.Format("{0:000000}", ((256 * 256) - 1));
+                        strData += String.Format("{0:000000}", CCommon.DF_KEY_FUNCTION_SPEEDKEY);
                     }
                     break;
 
@@ -1079,19 +1078,19 @@ namespace OCX_Csharp
             strData = String.Format("{0:0000}", Convert.ToInt32(cbCategoryNo.Text));
             if (rdSelf_7x4.Checked)
             {
-                strData += String.Format("{0:0000}", 1); // decimalPoint
+                strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_7_4);
             }
             else if (rdSelf_8x5.Checked)
             {
-                strData += String.Format("{0:0000}", 2); // decimalPoint
+                strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_8_5);
             }
             else if (rdSelf_9x6.Checked)
             {
-                strData += String.Format("{0:0000}", 3); // decimalPoint
+                strData += String.Format("{0:0000}", CCommon.DF_SELFKEY_TYPE_9_6);
             }
             else
             {
-                strData += String.Format("{0:0000}", 0); // not decimalPoint
+                strData += String.Format("{0:0000}", 0); // no self layout
             }
             // Key numbers above 9999 print five or more digits and shift the fields after them.
             strData += String.Format("{0:0000}", nKeyNo);

@@ -192,9 +192,9 @@ namespace OCX_Csharp
             {
                 // For these data types an order of 0 is raised to 1, because their index starts at
                 // 1. All other types pass 0 through unchanged.
-                case 49:
-                case 212:
-                case 215:
+                case CCommon.DF_DATA_REPORT_TAX:
+                case CCommon.DF_DATA_REPORT_DEPT_V02:
+                case CCommon.DF_DATA_REPORT_SCALE_V02:
                     if (nOrder == 0)
                         nOrder = 1; // Start index : 1
                     break;
@@ -837,10 +837,9 @@ namespace OCX_Csharp
                     sw.WriteLine(strMessage);
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                // The message is kept in a local only. No line was written, so the method returns 0.
-                string msg = ex.Message;
+                // No line was written, so the method returns 0.
                 return nResult;
             }
 
@@ -870,7 +869,7 @@ namespace OCX_Csharp
 
                 // Only 48 normal keys are read here, but shift codes are still taken from slot
                 // k+72. The string therefore needs at least (47+72+1)*6 = 720 characters.
-                case 77:
+                case CCommon.DF_DATA_KEY_STANDARD_PLU:
                     for (k = 0; k < 48; k++)
                     {
                         CKeyData keyData = new CKeyData();
@@ -884,7 +883,7 @@ namespace OCX_Csharp
                     break;
 
 
-                case 79:
+                case CCommon.DF_DATA_KEY_POLE_PLU:
                     // Reading 72 normal keys and 72 shift keys needs 144*6 = 864 characters.
                     for (k = 0; k < 72; k++)
                     {
@@ -896,7 +895,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case 81:
+                case CCommon.DF_DATA_KEY_HANGING_PLU:
                     for (k = 0; k < 72; k++)
                     {
                         CKeyData keyData = new CKeyData();
@@ -907,7 +906,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case 187:
+                case CCommon.DF_DATA_KEY_5200_STANDARD_PLU:
                     // Only 54 keys are read here, but their shift codes still come from slot k+72.
                     // The string must reach (53+72+1)*6 = 756 characters.
                     for (k = 0; k < 54; k++)
@@ -920,7 +919,7 @@ namespace OCX_Csharp
                     }
                     break;
 
-                case 171:
+                case CCommon.DF_DATA_KEY_DOUBLE_PLU:
                     for (k = 0; k < 72; k++)
                     {
                         CKeyData keyData = new CKeyData();
@@ -943,7 +942,7 @@ namespace OCX_Csharp
                 // Page data layout: a 4-digit keypad type, a 4-digit page number, then the given
                 // number of 6-digit PLU numbers. For example, page 1 needs 8 + 196*6 = 1184
                 // characters.
-                case 169:
+                case CCommon.DF_DATA_KEY_SELF_PLU_7200:
                     strFilePath = string.Format(@"GetData/KeyData.txt");
 
                     FileInfo fileInfo1 = new FileInfo(strFilePath);
@@ -965,13 +964,13 @@ namespace OCX_Csharp
                     // nothing is written to the file.
                     switch (page_no)
                     {
-                        case 1: no_per_page = 196;
+                        case CCommon.DF_SELFKEY_TYPE_7_4: no_per_page = 196;
                             break;
 
-                        case 2: no_per_page = 200;
+                        case CCommon.DF_SELFKEY_TYPE_8_5: no_per_page = 200;
                             break;
 
-                        case 3: no_per_page = 162;
+                        case CCommon.DF_SELFKEY_TYPE_9_6: no_per_page = 162;
                             break;
                     }
 
@@ -1003,7 +1002,7 @@ namespace OCX_Csharp
 
                 // This case uses the same page layout and counts as case 169 but writes to
                 // GetData\KeyProductData.txt.
-                case 181:
+                case CCommon.DF_DATA_KEY_SELF_PRODUCTNO:
                     strFilePath = string.Format(@"GetData/KeyProductData.txt");
 
                     FileInfo fileInfo2 = new FileInfo(strFilePath);
@@ -1020,13 +1019,13 @@ namespace OCX_Csharp
 
                     switch (page_no)
                     {
-                        case 1: no_per_page = 196;
+                        case CCommon.DF_SELFKEY_TYPE_7_4: no_per_page = 196;
                             break;
 
-                        case 2: no_per_page = 200;
+                        case CCommon.DF_SELFKEY_TYPE_8_5: no_per_page = 200;
                             break;
 
-                        case 3: no_per_page = 162;
+                        case CCommon.DF_SELFKEY_TYPE_9_6: no_per_page = 162;
                             break;
                     }
 

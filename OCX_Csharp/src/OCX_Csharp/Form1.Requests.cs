@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using Define;
 using AxTellaZa;
 
 namespace OCX_Csharp
@@ -477,7 +478,7 @@ namespace OCX_Csharp
                 // In this file, command 2 is used for requests to the scale and command 3 for
                 // sends to it. 98 is the data type used for both the product request and the
                 // product send.
-                rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 2, 98, pData);
+                rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, CCommon.DF_ACTION_UPLOAD, CCommon.DF_DATA_PLU_V06, pData);
             }
             else
             {
@@ -515,8 +516,8 @@ namespace OCX_Csharp
                 rtn = ConnectScale(strIp, -1, nModel, strVersion);
                 if (rtn > 0)
                 {
-                    int nKeyType = GetKeyType(2, nModel);
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 2, nKeyType, "");
+                    int nKeyType = GetKeyType(CCommon.DF_KEY_STEP_FUNCTION, nModel);
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, CCommon.DF_ACTION_UPLOAD, nKeyType, "");
                 }
                 else
                 {
@@ -556,7 +557,7 @@ namespace OCX_Csharp
             pData = MakeGetReportString(nDataType, nOrder);
             if (rtn > 0)
             {
-                rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 2, nDataType, pData);
+                rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, CCommon.DF_ACTION_UPLOAD, nDataType, pData);
             }
             else
             {
@@ -595,30 +596,30 @@ namespace OCX_Csharp
 
             switch (nScaleModel)
             {
-                case 5000:
-                case 5200:
-                case 5500:
+                case CCommon.DF_SCALE_CL5000:
+                case CCommon.DF_SCALE_CL5200:
+                case CCommon.DF_SCALE_CL5500:
                     switch (nDataType)
                     {
-                        case 211:
+                        case CCommon.DF_DATA_REPORT_CLERK_V02:
                             nMaxOrder = 100;
                             break;
-                        case 212:
+                        case CCommon.DF_DATA_REPORT_DEPT_V02:
                             nMaxOrder = 100;
                             break;
-                        case 45:
+                        case CCommon.DF_DATA_REPORT_PLU:
                             nMaxOrder = 10000;
                             break;
-                        case 213:
+                        case CCommon.DF_DATA_REPORT_GROUP_V02:
                             nMaxOrder = 100;
                             break;
-                        case 214:
+                        case CCommon.DF_DATA_REPORT_HOURLY_V02:
                             nMaxOrder = 24;
                             break;
-                        case 215:
+                        case CCommon.DF_DATA_REPORT_SCALE_V02:
                             nMaxOrder = 32;
                             break;
-                        case 49:
+                        case CCommon.DF_DATA_REPORT_TAX:
                             nMaxOrder = 32;
                             break;
                     }
@@ -661,60 +662,60 @@ namespace OCX_Csharp
             {
                 // On the bench layout, model 5200 uses its own pair of types; every other model
                 // uses 77 and 78.
-                if (nStep == 1)
-                    nKeyType = (nModel == 5200) ? 187 : 77;
-                else if (nStep == 2)
-                    nKeyType = (nModel == 5200) ? 188 : 78;
+                if (nStep == CCommon.DF_KEY_STEP_PLU)
+                    nKeyType = (nModel == CCommon.DF_SCALE_CL5200) ? CCommon.DF_DATA_KEY_5200_STANDARD_PLU : CCommon.DF_DATA_KEY_STANDARD_PLU;
+                else if (nStep == CCommon.DF_KEY_STEP_FUNCTION)
+                    nKeyType = (nModel == CCommon.DF_SCALE_CL5200) ? CCommon.DF_DATA_KEY_5200_STANDARD_FUNCTION : CCommon.DF_DATA_KEY_STANDARD_FUNCTION;
             }
             else if (rdPole.Checked == true)
             {
-                if (nStep == 1)
-                    nKeyType = 79;
-                else if (nStep == 2)
-                    nKeyType = 80;
+                if (nStep == CCommon.DF_KEY_STEP_PLU)
+                    nKeyType = CCommon.DF_DATA_KEY_POLE_PLU;
+                else if (nStep == CCommon.DF_KEY_STEP_FUNCTION)
+                    nKeyType = CCommon.DF_DATA_KEY_POLE_FUNCTION;
             }
             else if (rdHanging.Checked == true)
             {
-                if (nStep == 1)
-                    nKeyType = 81;
-                else if (nStep == 2)
-                    nKeyType = 82;
+                if (nStep == CCommon.DF_KEY_STEP_PLU)
+                    nKeyType = CCommon.DF_DATA_KEY_HANGING_PLU;
+                else if (nStep == CCommon.DF_KEY_STEP_FUNCTION)
+                    nKeyType = CCommon.DF_DATA_KEY_HANGING_FUNCTION;
             }
             else if (rdDouble.Checked == true)
             {
-                if (nStep == 1)
-                    nKeyType = 171;
-                else if (nStep == 2)
-                    nKeyType = 172;
+                if (nStep == CCommon.DF_KEY_STEP_PLU)
+                    nKeyType = CCommon.DF_DATA_KEY_DOUBLE_PLU;
+                else if (nStep == CCommon.DF_KEY_STEP_FUNCTION)
+                    nKeyType = CCommon.DF_DATA_KEY_DOUBLE_FUNCTION;
             }
             else if (rd7200UType.Checked == true)
             {
-                if (nStep == 1)
-                    nKeyType = 79;
-                else if (nStep == 2)
-                    nKeyType = 80;
-                else if (nStep == 4)
-                    nKeyType = 185;
+                if (nStep == CCommon.DF_KEY_STEP_PLU)
+                    nKeyType = CCommon.DF_DATA_KEY_POLE_PLU;
+                else if (nStep == CCommon.DF_KEY_STEP_FUNCTION)
+                    nKeyType = CCommon.DF_DATA_KEY_POLE_FUNCTION;
+                else if (nStep == CCommon.DF_KEY_STEP_DESIGN)
+                    nKeyType = CCommon.DF_DATA_KEY_U_DESIGN;
             }
             else if (rdSelf_7x4.Checked == true || rdSelf_8x5.Checked == true || rdSelf_9x6.Checked == true)
             {
                 // The self layouts have no step 2 mapping, so a function key request on them uses
                 // type 0.
-                if (nStep == 1)
-                    nKeyType = 169;
-                else if (nStep == 3)
-                    nKeyType = 181;
-                else if (nStep == 4)
-                    nKeyType = 179;
+                if (nStep == CCommon.DF_KEY_STEP_PLU)
+                    nKeyType = CCommon.DF_DATA_KEY_SELF_PLU_7200;
+                else if (nStep == CCommon.DF_KEY_STEP_PRODUCT)
+                    nKeyType = CCommon.DF_DATA_KEY_SELF_PRODUCTNO;
+                else if (nStep == CCommon.DF_KEY_STEP_DESIGN)
+                    nKeyType = CCommon.DF_DATA_KEY_SELF_DESIGN;
             }
             else if (rdIxlatroSelf.Checked == true)
             {
-                if (nStep == 1)
-                    nKeyType = 167;
-                else if (nStep == 2)
-                    nKeyType = 168;
-                else if (nStep == 4)
-                    nKeyType = 179;
+                if (nStep == CCommon.DF_KEY_STEP_PLU)
+                    nKeyType = CCommon.DF_DATA_KEY_SELF_PLU_12_IXLATRO;
+                else if (nStep == CCommon.DF_KEY_STEP_FUNCTION)
+                    nKeyType = CCommon.DF_DATA_KEY_SELF_FUNCTION_12_IXLATRO;
+                else if (nStep == CCommon.DF_KEY_STEP_DESIGN)
+                    nKeyType = CCommon.DF_DATA_KEY_SELF_DESIGN;
             }
 
             return nKeyType;
@@ -759,13 +760,13 @@ namespace OCX_Csharp
                 {
                     // Only these models are sent the version request (type 62). Other models are
                     // connected but nothing is sent to them.
-                    if (nModel == 5000  ||
-                        nModel == 5500  ||
-                        nModel == 5200  ||
-                        nModel == 7200  ||
-                        nModel == 7210  )
+                    if (nModel == CCommon.DF_SCALE_CL5000  ||
+                        nModel == CCommon.DF_SCALE_CL5500  ||
+                        nModel == CCommon.DF_SCALE_CL5200  ||
+                        nModel == CCommon.DF_SCALE_CL7200  ||
+                        nModel == CCommon.DF_SCALE_CL7210  )
                     {
-                        rtn = axCasScale1.SendDataString(strIp, -1, nModel, "", 2, 62, "");
+                        rtn = axCasScale1.SendDataString(strIp, -1, nModel, "", CCommon.DF_ACTION_UPLOAD, CCommon.DF_DATA_VERSION_TYPE2, "");
                     }
                 }
                 else
@@ -805,7 +806,7 @@ namespace OCX_Csharp
                 if (rtn > 0)
                 {
                     pData = MakePLUSampleData_V06(1);
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 3, 98, pData);
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, CCommon.DF_ACTION_DOWNLOAD, CCommon.DF_DATA_PLU_V06, pData);
 
                     // The entry is keyed by IP and is only added when the connection succeeded.
                     m_arrSentCount.Add(strIp, 1);
@@ -872,11 +873,11 @@ namespace OCX_Csharp
                 rtn = ConnectScale(strIp, -1, nModel, strVersion);
                 if (rtn > 0)
                 {
-                    int nKeyType = GetKeyType(1, nModel);
+                    int nKeyType = GetKeyType(CCommon.DF_KEY_STEP_PLU, nModel);
 
                     pData = MakePLUKeySampleData(nKeyType);
 
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 3, nKeyType, pData);
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, CCommon.DF_ACTION_DOWNLOAD, nKeyType, pData);
                 }
                 else
                 {
@@ -926,8 +927,8 @@ namespace OCX_Csharp
 
                     // Keypad send and request both use step 1, so both use the same key data type
                     // for a layout.
-                    int nKeyType = GetKeyType(1, nModel);
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 2, nKeyType, "");
+                    int nKeyType = GetKeyType(CCommon.DF_KEY_STEP_PLU, nModel);
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, CCommon.DF_ACTION_UPLOAD, nKeyType, "");
                 }
                 else
                 {
@@ -976,8 +977,8 @@ namespace OCX_Csharp
                         string fileName = String.Format("test{0}.jpg", j+1);
                         path = String.Format("C:\\Users\\Public\\Pictures\\Sample Pictures\\{0}", fileName);
 
-                        // 31 is the data type used for image file sends.
-                        rtn = axCasScale1.SendFile(strIp, -1, nModel, strVersion, 31, 0, path, fileName);
+                        // DF_ACTION_FTP_PUT sends one image file.
+                        rtn = axCasScale1.SendFile(strIp, -1, nModel, strVersion, CCommon.DF_ACTION_FTP_PUT, 0, path, fileName);
 
                         // The entry is added inside the file loop, once per file sent.
                         m_arrSentCount.Add(strIp, 1);
@@ -1013,11 +1014,11 @@ namespace OCX_Csharp
                 {
                     // Step 3 only maps to a nonzero type for the self layouts; other layouts send
                     // with type 0.
-                    int nKeyType = GetKeyType(3, nModel);
+                    int nKeyType = GetKeyType(CCommon.DF_KEY_STEP_PRODUCT, nModel);
 
                     pData = MakePLUKeySampleData(nKeyType);
 
-                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, 3, nKeyType, pData);
+                    rtn = axCasScale1.SendDataString(strIp, -1, nModel, strVersion, CCommon.DF_ACTION_DOWNLOAD, nKeyType, pData);
 
                 }
                 else

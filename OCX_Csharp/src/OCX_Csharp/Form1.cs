@@ -245,7 +245,7 @@ namespace OCX_Csharp
             {
                 //1011 : 픽쳐 파일 다운로드 완료
                 //1012 : 픽쳐 파일 다운로드 실패
-                case 1011:
+                case Define.CCommon.DF_RECV_SUCCESS_FTP:
 
                     // The dictionary indexer throws KeyNotFoundException if this IP was never
                     // seeded before the transfer began, so a completion event for an unknown scale
@@ -285,7 +285,7 @@ namespace OCX_Csharp
                     }
                     
                     break;
-                case 1012:
+                case Define.CCommon.DF_RECV_FAIL_FTP:
                     
                     FailFTPProcess(e.sIP, e.shScaleID);
                     break;
@@ -314,11 +314,11 @@ namespace OCX_Csharp
             switch (e.iDataType)
             {
                 //Get Version
-                case 61:
-                case 62:
+                case Define.CCommon.DF_DATA_VERSION_TYPE1:
+                case Define.CCommon.DF_DATA_VERSION_TYPE2:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             sMessage = "Get Version";
                             sResult = sMessage + "- IP:" + e.sIP + "  Verson:" + e.sData;
                             ListBoxResult.Items.Add(sResult);
@@ -335,27 +335,27 @@ namespace OCX_Csharp
 
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
 
-                case 9:
-                case 97:
-                case 98:
+                case Define.CCommon.DF_DATA_PLU_V02:
+                case Define.CCommon.DF_DATA_PLU_V05:
+                case Define.CCommon.DF_DATA_PLU_V06:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             sMessage = "Get PLU";
                             sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
 
                             // Type 97 is acknowledged and the next index is still requested, but
                             // no writer is called for it.
-                            if (e.iDataType == 9)
+                            if (e.iDataType == Define.CCommon.DF_DATA_PLU_V02)
                                 WriteGetPLUData_V02(e.sData);
-                            else if (e.iDataType == 98)
+                            else if (e.iDataType == Define.CCommon.DF_DATA_PLU_V06)
                                 WriteGetPLUData_V06(e.sData);
 
                             // The index is advanced before asking again, so PLU records are
@@ -363,25 +363,25 @@ namespace OCX_Csharp
                             m_nGetIndex++;
                             GetPLU(m_nGetIndex);
                             break;
-                        case 99:
+                        case Define.CCommon.DF_ERROR_ENDOFDATA:
                             sMessage = "Get PLU";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 77:
-                case 79:
-                case 81:
-                case 171:
-                case 187:
+                case Define.CCommon.DF_DATA_KEY_STANDARD_PLU:
+                case Define.CCommon.DF_DATA_KEY_POLE_PLU:
+                case Define.CCommon.DF_DATA_KEY_HANGING_PLU:
+                case Define.CCommon.DF_DATA_KEY_DOUBLE_PLU:
+                case Define.CCommon.DF_DATA_KEY_5200_STANDARD_PLU:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             sMessage = "Get KEY_PLU";
                             sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
@@ -393,15 +393,15 @@ namespace OCX_Csharp
                             // that reply arrives.
                             GetFunctionKey();  
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 169:
+                case Define.CCommon.DF_DATA_KEY_SELF_PLU_7200:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             sMessage = "Get KEY_PLU";
                             sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
@@ -412,19 +412,19 @@ namespace OCX_Csharp
                             // right after the key PLU data.
                             DisconnectScale(e.sIP, e.shScaleID);  
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 78:
-                case 80:
-                case 82:
-                case 172:
-                case 188:
+                case Define.CCommon.DF_DATA_KEY_STANDARD_FUNCTION:
+                case Define.CCommon.DF_DATA_KEY_POLE_FUNCTION:
+                case Define.CCommon.DF_DATA_KEY_HANGING_FUNCTION:
+                case Define.CCommon.DF_DATA_KEY_DOUBLE_FUNCTION:
+                case Define.CCommon.DF_DATA_KEY_5200_STANDARD_FUNCTION:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             sMessage = "Get KEY Function";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
@@ -433,15 +433,15 @@ namespace OCX_Csharp
 
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 181:
+                case Define.CCommon.DF_DATA_KEY_SELF_PRODUCTNO:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             sMessage = "Get KEY_PRODUCT_NO";
                             sResult = sMessage + "- IP:" + e.sIP;
                             ListBoxResult.Items.Add(sResult);
@@ -450,15 +450,15 @@ namespace OCX_Csharp
 
                             DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 45:
+                case Define.CCommon.DF_DATA_REPORT_PLU:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             // This increment is overwritten a few lines below by the order parsed
                             // from the record, so the next request always follows the scale's own
                             // order number.
@@ -479,7 +479,7 @@ namespace OCX_Csharp
                             GetReportData(m_nReportOrderInType);
                             
                             break;
-                        case 99:
+                        case Define.CCommon.DF_ERROR_ENDOFDATA:
                             sMessage = "Report_Plu";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
@@ -490,15 +490,15 @@ namespace OCX_Csharp
                             if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 49:
+                case Define.CCommon.DF_DATA_REPORT_TAX:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             m_nReportOrderInType++;
                             WriteGetReportTaxData(e.sData);
 
@@ -526,7 +526,7 @@ namespace OCX_Csharp
                                 GetReportData(m_nReportOrderInType);
                             }
                             break;
-                        case 99:
+                        case Define.CCommon.DF_ERROR_ENDOFDATA:
                             sMessage = "Report_Tax";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
@@ -534,15 +534,15 @@ namespace OCX_Csharp
                             if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 211:
+                case Define.CCommon.DF_DATA_REPORT_CLERK_V02:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             m_nReportOrderInType++;
                             WriteGetReportClerkData_V02(e.sData);
 
@@ -567,7 +567,7 @@ namespace OCX_Csharp
                                 GetReportData(m_nReportOrderInType);
                             }
                             break;
-                        case 99:
+                        case Define.CCommon.DF_ERROR_ENDOFDATA:
                             sMessage = "Report_Clerk";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
@@ -575,15 +575,15 @@ namespace OCX_Csharp
                             if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 215:
+                case Define.CCommon.DF_DATA_REPORT_SCALE_V02:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             m_nReportOrderInType++;
                             WriteGetReportScaleData_V02(e.sData);
 
@@ -612,7 +612,7 @@ namespace OCX_Csharp
                             }
 
                             break;
-                        case 99:
+                        case Define.CCommon.DF_ERROR_ENDOFDATA:
                             sMessage = "Report_Scale";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
@@ -620,15 +620,15 @@ namespace OCX_Csharp
                             if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 212:
+                case Define.CCommon.DF_DATA_REPORT_DEPT_V02:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             m_nReportOrderInType++;
                             WriteGetReportDeptData_V02(e.sData);
 
@@ -653,7 +653,7 @@ namespace OCX_Csharp
                                 GetReportData(m_nReportOrderInType);
                             }
                             break;
-                        case 99:
+                        case Define.CCommon.DF_ERROR_ENDOFDATA:
                             sMessage = "Report_Dept";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
@@ -661,15 +661,15 @@ namespace OCX_Csharp
                             if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 213:
+                case Define.CCommon.DF_DATA_REPORT_GROUP_V02:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             m_nReportOrderInType++;
                             WriteGetReportGroupData_V02(e.sData);
 
@@ -694,7 +694,7 @@ namespace OCX_Csharp
                                 GetReportData(m_nReportOrderInType);
                             }
                             break;
-                        case 99:
+                        case Define.CCommon.DF_ERROR_ENDOFDATA:
                             sMessage = "Report_Group";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
@@ -702,15 +702,15 @@ namespace OCX_Csharp
                             if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
                     break;
-                case 214:
+                case Define.CCommon.DF_DATA_REPORT_HOURLY_V02:
                     switch (e.iResult)
                     {
-                        case 1001:
+                        case Define.CCommon.DF_RECV_SUCCESS:
                             m_nReportOrderInType++;
                             WriteGetReportHourlyData_V02(e.sData);
 
@@ -736,7 +736,7 @@ namespace OCX_Csharp
                             }
 
                             break;
-                        case 99:
+                        case Define.CCommon.DF_ERROR_ENDOFDATA:
                             sMessage = "Report_Hourly";
                             sResult = sMessage + "- IP:" + e.sIP + "  Completed";
                             ListBoxResult.Items.Add(sResult);
@@ -744,7 +744,7 @@ namespace OCX_Csharp
                             if (GetNextReport() == Define.CReturn.NOTHING)
                                 DisconnectScale(e.sIP, e.shScaleID);
                             break;
-                        case 1002:
+                        case Define.CCommon.DF_RECV_FAIL:
                             FailProcess(e.sIP, e.shScaleID);
                             break;
                     }
