@@ -2,7 +2,6 @@ using Define;
 using AxTellaZa;
 using System;
 using System.Windows.Forms;
-using System.Net.Sockets;
 using System.IO;
 
 namespace OCX_Csharp

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Security.AccessControl;
 using System.Text;
 using AxTellaZa;
 using Define;

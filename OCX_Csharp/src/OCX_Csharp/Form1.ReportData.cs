@@ -2,12 +2,7 @@ using AxTellaZa;
 using Define;
 using System;
 using System.IO;
-using System.IO.Ports;
-using System.Runtime.CompilerServices;
-using System.Security.AccessControl;
-using System.Security.Principal;
 using System.Text;
-using System.Timers;
 using System.Windows.Forms;
 
 namespace OCX_Csharp

@@ -944,7 +944,6 @@ namespace OCX_Csharp
         private void btnSendImage_Click(object sender, EventArgs e)
         {
             int rtn = 0;
-            string pData = "";
             string strIp = "";
             int nModel = 0;
             int nSelectCnt = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
