@@ -43,7 +43,7 @@ namespace OCX_Csharp
             // The read-back writes to a single file, so it is meant for exactly one scale. With
             // two or more rows selected a message is shown, and only the first selected row is
             // read, as in Get PLU.
-            iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             if (iSelectRow > 1)
             {
@@ -90,7 +90,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
             int iKeyType;
             // The per-IP sent counts are cleared so that counts from an earlier send do not carry
             // into this run.
@@ -140,7 +140,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -172,7 +172,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -204,7 +204,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -236,7 +236,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -268,7 +268,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -300,7 +300,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -332,7 +332,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
             // The ingredient send uses a fixed limit of 10, set here before any scale is
             // contacted.
             m_iSendLimit = 10;
@@ -374,7 +374,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -406,7 +406,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -438,7 +438,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -470,7 +470,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -602,7 +602,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
@@ -635,7 +635,7 @@ namespace OCX_Csharp
             string strIP = "";
             string strVersion = "";
             int nModel = 0;
-            int iSelectRow = Convert.ToInt32(dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected));
+            int iSelectRow = dgScaleInfo.Rows.GetRowCount(DataGridViewElementStates.Selected);
 
             for (int i = 0; i < iSelectRow; i++)
             {
